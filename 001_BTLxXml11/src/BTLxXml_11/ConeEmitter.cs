@@ -1,0 +1,77 @@
+using System.Xml.Serialization;
+
+namespace BTLxXml_11 {
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "4.7.3190.0")]
+    [System.SerializableAttribute()]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.design2machine.com")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.design2machine.com", IsNullable=false)]
+    public class ConeEmitter : X3DParticleEmitterNode {
+        
+        private float _angle;
+        
+        private string _direction;
+        
+        private string _position;
+        
+        private string _containerField;
+        
+        public ConeEmitter() {
+            this._angle = 0.7854F;
+            this._direction = "0 1 0";
+            this._position = "0 0 0";
+            this._containerField = "emitter";
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute(typeof(float), "0.7854")]
+        public float angle {
+            get {
+                return this._angle;
+            }
+            set {
+                this._angle = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("0 1 0")]
+        public string direction {
+            get {
+                return this._direction;
+            }
+            set {
+                this._direction = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute()]
+        [System.ComponentModel.DefaultValueAttribute("0 0 0")]
+        public string position {
+            get {
+                return this._position;
+            }
+            set {
+                this._position = value;
+            }
+        }
+        
+        /// <remarks/>
+        [System.Xml.Serialization.XmlAttributeAttribute(DataType="NMTOKEN")]
+        [System.ComponentModel.DefaultValueAttribute("emitter")]
+        public string containerField {
+            get {
+                return this._containerField;
+            }
+            set {
+                this._containerField = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace WelroNor.Utilities.GenericUtils
+{
+    public static class SwapUtills
+    {
+        public static void Swap<T>(ref T left, ref T right)
+        {
+            // Save left first, since the next line overwrites it.
+            T off = left;
+            left = right;
+            right = off;
+        }
+    }
+}

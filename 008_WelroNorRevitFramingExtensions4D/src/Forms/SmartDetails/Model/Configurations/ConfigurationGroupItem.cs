@@ -1,0 +1,51 @@
+using Ac.Mui;
+using WelroNor.Common.Model;
+
+namespace WelroNor.Revit.FramingExtensions4D.Forms.SmartDetails.Model.Configurations
+{
+    public class ConfigurationGroupItem : DisplayModel
+    {
+        public ConfigurationGroupItem()
+        {
+
+        }
+
+        public ConfigurationGroupItem(string id, string name) : base(id, name)
+        {
+        }
+
+        public bool IsEqualTo(ConfigurationGroupItem other)
+        {
+            return Name == other.Name;
+        }
+
+        public static ConfigurationGroupItem GetNotAssignedItem()
+        {
+            return new ConfigurationGroupItem("-1", Localization.GetString("labelNotAssigned"));
+        }
+
+        public bool IsValidConfigurationGroup()
+        {
+            // Matches by name, not Id, so a real group named like the localized placeholder label
+            // also counts as not assigned.
+            return !IsEqualTo(GetNotAssignedItem());
+        }
+
+        public override bool Equals(object obj)
+        {
+            var other = obj as ConfigurationGroupItem;
+            if (other is null)
+            {
+                return false;
+            }
+
+            return Id == other.Id;
+        }
+
+        public override int GetHashCode()
+        {
+            // Hashes Id to stay consistent with Equals; a null Id throws here.
+            return Id.GetHashCode();
+        }
+    }
+}

@@ -1,0 +1,31 @@
+using Autodesk.Revit.DB;
+using System.Collections.Generic;
+
+namespace WelroNor.Geometry
+{
+    /// <summary>
+    /// Equality defers to LineUtils.AreLinesEqual, so hashing must give equal lines the same code
+    /// or hashed collections miss matches.
+    /// </summary>
+    public class LineComparer : IEqualityComparer<Line>
+    {
+        public bool Equals(Line x, Line y)
+        {
+            return LineUtils.AreLinesEqual(x, y);
+        }
+
+        public int GetHashCode(Line obj)
+        {
+            try
+            {
+                // The hash uses endpoint order and text, so lines equal only when reversed may
+                // hash differently.
+                return (CurveUtils.GetEndPoint(obj, 0).ToString() + CurveUtils.GetEndPoint(obj, 1)).GetHashCode();
+            }
+            catch
+            {
+                return obj.GetHashCode();
+            }
+        }
+    }
+}

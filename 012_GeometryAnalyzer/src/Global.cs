@@ -1,0 +1,2 @@
+global using Autodesk.Revit.DB;
+global using WelroNor.GeometryAnalyzer.GeometryParsers;
