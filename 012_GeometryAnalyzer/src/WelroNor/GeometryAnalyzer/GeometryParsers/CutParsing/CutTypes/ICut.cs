@@ -1,0 +1,6 @@
+namespace WelroNor.GeometryAnalyzer.GeometryParsers.CutParsing.CutTypes
+{
+    public interface ICut
+    {
+    }
+}

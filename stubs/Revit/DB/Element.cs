@@ -1,0 +1,93 @@
+// Stand-in for the host's API (Autodesk.Revit.DB): elements held in a stand-in Document, their parameters and types.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Autodesk.Revit.DB
+{
+    public partial class Element
+    {
+        public Document Document { get; internal set; }
+        public ElementId Id { get; internal set; } = ElementId.InvalidElementId;
+        public string UniqueId { get; internal set; } = Guid.NewGuid().ToString();
+        public virtual string Name { get; set; } = "";
+        public Category Category { get; set; }
+        public ElementId GroupId { get; set; } = ElementId.InvalidElementId;
+        public ElementId LevelId { get; set; } = ElementId.InvalidElementId;
+        public ElementId TypeId { get; set; } = ElementId.InvalidElementId;
+        public ElementId OwnerViewId { get; set; } = ElementId.InvalidElementId;
+        public Location Location { get; set; }
+        public ParameterSet Parameters { get; } = new ParameterSet();
+
+        public bool IsValidObject => Document != null && Document.GetElement(Id) == this;
+
+        public ElementId GetTypeId() => TypeId;
+
+        public virtual void ChangeTypeId(ElementId typeId) { TypeId = typeId; }
+
+        public Parameter LookupParameter(string name) => Parameters.FirstOrDefault(p => p.Definition.Name == name);
+
+        public IList<Parameter> GetParameters(string name) => Parameters.Where(p => p.Definition.Name == name).ToList();
+
+        public Parameter get_Parameter(BuiltInParameter parameter) =>
+            Parameters.FirstOrDefault(p => p.Definition is InternalDefinition d && d.BuiltInParameter == parameter && parameter != BuiltInParameter.INVALID);
+
+        /// <summary>Stand-in only: adds a parameter to the element and returns it.</summary>
+        public Parameter AddParameter(string name, StorageType storageType, object value = null, BuiltInParameter builtIn = BuiltInParameter.INVALID)
+        {
+            var p = new Parameter(this, new InternalDefinition(name, builtIn), storageType);
+            if (value != null) p.SetValue(value);
+            Parameters.Add(p);
+            return p;
+        }
+    }
+
+    public class ParameterSet : List<Parameter>
+    {
+        public int Size => Count;
+        public bool IsEmpty => Count == 0;
+    }
+
+    public partial class ElementType : Element
+    {
+        public string FamilyName { get; set; } = "";
+    }
+
+    public partial class Family : Element { }
+
+    public partial class FamilySymbol : ElementType
+    {
+        public Family Family { get; set; }
+    }
+
+    public partial class FamilyInstance : Element
+    {
+        public FamilySymbol Symbol { get; set; }
+        public Element Host { get; set; }
+    }
+
+    public partial class HostObject : Element { }
+
+    public partial class Wall : HostObject { }
+
+    public partial class Floor : HostObject { }
+
+    public partial class RoofBase : HostObject { }
+
+    public partial class Material : Element { }
+
+    public partial class Location { }
+
+    public partial class LocationPoint : Location
+    {
+        public LocationPoint(XYZ point, double rotation = 0) { Point = point; Rotation = rotation; }
+        public XYZ Point { get; set; }
+        public double Rotation { get; set; }
+    }
+
+    public partial class LocationCurve : Location
+    {
+        public LocationCurve(Curve curve) { Curve = curve; }
+        public Curve Curve { get; set; }
+    }
+}

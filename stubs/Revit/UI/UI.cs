@@ -1,0 +1,49 @@
+// Stand-in for the host's API (Autodesk.Revit.UI): the application and document the host hands a command, and
+// a TaskDialog that records what it is asked to show instead of opening a window.
+using System.Collections.Generic;
+using Autodesk.Revit.DB;
+
+namespace Autodesk.Revit.UI
+{
+    public enum Result { Failed = -1, Succeeded = 0, Cancelled = 1 }
+
+    public partial class UIApplication
+    {
+        public UIApplication(Autodesk.Revit.ApplicationServices.Application application) { Application = application; }
+
+        public Autodesk.Revit.ApplicationServices.Application Application { get; }
+        public UIDocument ActiveUIDocument { get; set; }
+    }
+
+    public partial class UIDocument
+    {
+        public UIDocument(Document document)
+        {
+            Document = document;
+            Application = new UIApplication(document.Application) { ActiveUIDocument = this };
+        }
+
+        public Document Document { get; }
+        public UIApplication Application { get; }
+        public Selection.Selection Selection { get; } = new Selection.Selection();
+    }
+
+    public enum TaskDialogResult { None = 0, Ok = 1, Cancel = 2, Yes = 6, No = 7, Close = 8 }
+
+    public partial class TaskDialog
+    {
+        /// <summary>Stand-in only: every (title, text) the project asked to show, oldest first.</summary>
+        public static List<(string Title, string Text)> Shown { get; } = new List<(string, string)>();
+
+        public static TaskDialogResult Show(string title, string mainInstruction)
+        {
+            Shown.Add((title, mainInstruction));
+            return TaskDialogResult.Ok;
+        }
+    }
+}
+
+namespace Autodesk.Revit.UI.Selection
+{
+    public partial class Selection { }
+}
