@@ -18,9 +18,8 @@ namespace WelroNor.Geometry
         {
             try
             {
-                // The hash uses endpoint order and text, so lines equal only when reversed may
-                // hash differently.
-                return (CurveUtils.GetEndPoint(obj, 0).ToString() + CurveUtils.GetEndPoint(obj, 1)).GetHashCode();
+                // The hash uses the endpoint text in either order, so reversed equal lines hash alike.
+                return CurveUtils.GetEndPoint(obj, 0).ToString().GetHashCode() ^ CurveUtils.GetEndPoint(obj, 1).ToString().GetHashCode();
             }
             catch
             {

@@ -1,0 +1,7 @@
+namespace WelroNor.GeometryAnalyzer.Models
+{
+    /// <summary>A face of a parsed element.</summary>
+    public class FaceInfo
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace WelroNor.GeometryAnalyzer.ValueObjects
+{
+    /// <summary>A closed outline given by its vectors.</summary>
+    public class ProfileByVectors
+    {
+    }
+}
