@@ -1,0 +1,6 @@
+namespace BTLxXml {
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.design2machine.com")]
+    public partial class StepJointNotchType : ProcessingType {
+    }
+}

@@ -1,0 +1,7 @@
+namespace BTLxXml_11 {
+
+    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.design2machine.com")]
+    [System.Xml.Serialization.XmlRootAttribute(Namespace="http://www.design2machine.com", IsNullable=false)]
+    public class TriangleSet2D : X3DNode {
+    }
+}

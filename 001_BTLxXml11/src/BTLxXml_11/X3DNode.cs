@@ -1,0 +1,6 @@
+namespace BTLxXml_11 {
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.design2machine.com")]
+    public abstract class X3DNode {
+    }
+}

@@ -1,0 +1,7 @@
+namespace BTLxXml_11 {
+
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.design2machine.com")]
+    public enum particleSystemGeometryTypeValues {
+        QUAD,
+    }
+}

@@ -1,0 +1,6 @@
+namespace WelroNor.CncWood.BuisnessLogic.CncDataFormat.Implementations.BvxCltPanels.Classes.CutOperations.CutClassesFromSchemas
+{
+    public class Pocket : OperationBaseBvx
+    {
+    }
+}

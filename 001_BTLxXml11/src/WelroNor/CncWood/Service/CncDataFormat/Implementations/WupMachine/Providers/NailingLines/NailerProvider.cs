@@ -1,0 +1,21 @@
+using WelroNor.ElementExtentions;
+
+namespace WelroNor.CncWood.Service.CncDataFormat.Implementations.WupMachine.Providers.NailingLines
+{
+    /// <summary>
+    /// Supplies the nailing lines of the document it is bound to.
+    /// </summary>
+    public class NailerProvider
+    {
+        #region .ctor
+
+        public NailerProvider(DocumentContainer docH)
+        {
+            DocumentContainer = docH;
+        }
+
+        #endregion //.ctor
+
+        public DocumentContainer DocumentContainer { get; }
+    }
+}

@@ -1,0 +1,25 @@
+using WelroNor.ElementExtentions;
+using WelroNor.CncWood.Service.CncDataFormat.Implementations.WupMachine.Providers.NailingLines;
+
+namespace WelroNor.CncWood.Service.CncDataFormat.Implementations.WupMachine
+{
+    /// <summary>
+    /// WUP machine-file exporter for the document it is bound to.
+    /// </summary>
+    public class Wup
+    {
+        #region .ctor
+
+        public Wup(DocumentContainer docH, NailerProvider nailerProvider)
+        {
+            DocumentContainer = docH;
+            NailerProvider = nailerProvider;
+        }
+
+        #endregion //.ctor
+
+        public DocumentContainer DocumentContainer { get; }
+
+        public NailerProvider NailerProvider { get; }
+    }
+}

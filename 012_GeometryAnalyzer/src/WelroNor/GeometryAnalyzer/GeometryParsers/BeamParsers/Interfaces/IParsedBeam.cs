@@ -1,0 +1,6 @@
+namespace WelroNor.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
+{
+    public interface IParsedBeam : IParsedElement
+    {
+    }
+}
