@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Autodesk.Revit.DB;
 
 namespace WelroNor.ElementUtils
@@ -7,6 +9,11 @@ namespace WelroNor.ElementUtils
         public static Category GetCategory(Document doc, BuiltInCategory builtInCategory)
         {
             return doc?.Settings.Categories.get_Item(builtInCategory);
+        }
+
+        public static IEnumerable<BuiltInCategory> GetAllCategories(Document doc)
+        {
+            return doc.Settings.Categories.Select(c => (BuiltInCategory)c.Id.IntegerValue).ToList();
         }
     }
 }

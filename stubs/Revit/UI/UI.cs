@@ -12,7 +12,7 @@ namespace Autodesk.Revit.UI
         public UIApplication(Autodesk.Revit.ApplicationServices.Application application) { Application = application; }
 
         public Autodesk.Revit.ApplicationServices.Application Application { get; }
-        public UIDocument ActiveUIDocument { get; set; }
+        public UIDocument ActiveUIDocument { get => Application?.ActiveUIDocument; set { if (Application != null) Application.ActiveUIDocument = value; } }
     }
 
     public partial class UIDocument

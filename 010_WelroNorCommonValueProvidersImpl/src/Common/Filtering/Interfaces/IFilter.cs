@@ -1,0 +1,7 @@
+namespace WelroNor.Common.Filtering.Interfaces
+{
+    public interface IFilter<in T>
+    {
+        bool PassesFilter(T item);
+    }
+}

@@ -1,0 +1,8 @@
+namespace WelroNor.Common.Filtering.Model
+{
+    public enum FilterBooleanOperation
+    {
+        And,
+        Or
+    }
+}

@@ -1,0 +1,7 @@
+namespace WelroNor.WorkshopDrawings.TextNote
+{
+    /// <summary>The text note settings shared by a rule; passed on as it is.</summary>
+    public class TextNoteGeneralSettings
+    {
+    }
+}
