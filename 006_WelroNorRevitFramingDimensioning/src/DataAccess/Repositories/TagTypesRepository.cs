@@ -68,18 +68,18 @@ namespace WelroNor.Revit.FramingDimensioning.DataAccess.Repositories
 		return _tagTypeModels;
 		}
 
-		public DimensionType GetTagType(string id)
+		public FamilySymbol GetTagType(string id)
 		{
 			var read = Get(id);
-			DimensionType result = null;
+			FamilySymbol result = null;
 			read.Do(d =>
 			{
-				result = (DimensionType)_documentProvider.Provide().GetElement(d.Id);
+				result = (FamilySymbol)_documentProvider.Provide().GetElement(d.Id);
 			});
 
 			// If no element was found, this falls back to the first entry of Get(), which is
 			// always the none model.
-			return result ?? (DimensionType)_documentProvider.Provide().GetElement(Get().First().Id);
+			return result ?? (FamilySymbol)_documentProvider.Provide().GetElement(Get().First().Id);
 		}
 
 		public static IEnumerable<Element> GetRebarTagTypes(Document doc)

@@ -1,0 +1,8 @@
+namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Model.Enumerations
+{
+    public enum MeasureSide
+    {
+        Left,
+        Right
+    }
+}

@@ -1,0 +1,9 @@
+namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Enumerations
+{
+    public enum MeasureFrontBackElements
+    {
+        All,
+        OnlyFront,
+        OnlyBack
+    }
+}
