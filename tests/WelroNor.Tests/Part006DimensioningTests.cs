@@ -83,6 +83,33 @@ namespace WelroNor.Tests
             Assert.Null(result.VerticalDimensionType);
         }
 
+        [Theory]
+        [InlineData(IncludeElementsForMeasure.Intersecting, MeasureFrontBackElements.All, "A")]
+        [InlineData(IncludeElementsForMeasure.NotIntersecting, MeasureFrontBackElements.All, "BC")]
+        [InlineData(IncludeElementsForMeasure.All, MeasureFrontBackElements.OnlyFront, "C")]
+        [InlineData(IncludeElementsForMeasure.All, MeasureFrontBackElements.OnlyBack, "AB")]
+        public void D1_Create_KeepsElementsByViewPlaneAndSide(IncludeElementsForMeasure include, MeasureFrontBackElements side, string expected)
+        {
+            var doc = new Document();
+            var y = new Dictionary<string, double> { ["A"] = 0, ["B"] = 1.2, ["C"] = -1.2 };
+            var elements = y.Select((p, i) =>
+            {
+                var e = Member(doc, new XYZ(i, p.Value, 0), new XYZ(i, p.Value, 8), new XYZ(i - 0.1, p.Value - 0.2, 0), new XYZ(i + 0.1, p.Value + 0.2, 8));
+                e.Name = p.Key;
+                return new ElementOrLinkedElement(e);
+            }).ToList();
+            var rule = new MeasureRule { Category = (int)BuiltInCategory.OST_StructuralFraming };
+            rule.CommonDetails.IncludeElements = include;
+            rule.CommonDetails.SectionViewAdditionalFilter = side;
+            rule.MeasureDetails.Add(new ViewMeasurementDetails { ViewType = ElementViewType.Vertical, Measure = true });
+            var view = new View { RightDirection = XYZ.BasisX, UpDirection = XYZ.BasisZ, ViewDirection = -XYZ.BasisY };
+
+            var result = new SystemMeasurementInfoFactoryByConfiguration(new MeasureConfiguration { Rules = { rule } }, new Fixed<Document>(doc),
+                new Fixed<View>(view), new SmartDimensionsAvailableParametersProvider(doc, new SharedParams())).Create(elements);
+
+            Assert.Equal(expected, string.Concat(Assert.Single(result.MeasurementInfos).Elements.Select(m => m.Element.Instance.Name)));
+        }
+
         [Fact]
         public void D2_AvailableParameters_PerCategorySortedWithoutEmptyWithShared()
         {
