@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
+using WelroNor.Revit.FramingExtensions4D.Classes.Parameters;
 using WelroNor.Revit.FramingExtensions4D.Classes.Utils;
 
 namespace WelroNor.Revit.FramingExtensions4D
@@ -24,6 +25,14 @@ namespace WelroNor.Revit.FramingExtensions4D
         public static StructuralMaterialType TOOL_MATERIAL { get; set; } = StructuralMaterialType.Wood;
 
         public static Action<Element> CreateAssemblyCalback { get; set; }
+
+        /// <summary>Parameter values cached during a command, written to the elements later.</summary>
+        public static ElementGroupParameterPersistor ParameterPersistor { get; private set; } = new ElementGroupParameterPersistor();
+
+        public static void ResetParameterPersistor()
+        {
+            ParameterPersistor = new ElementGroupParameterPersistor();
+        }
 
         public static BuiltInCategory GetBuiltinCategoryOfTool()
         {

@@ -176,6 +176,7 @@ namespace  WelroNor.Revit.FramingExtensions4D.Classes.StartUp
             tr.Start(transactionName);
             //Needed by methods which do not can access transaction
             GlobalTransaction.FailOpt = failOpt;
+            GlobalTransaction.Current = tr;
             return failOpt;
         }
 

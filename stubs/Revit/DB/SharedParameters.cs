@@ -1,0 +1,124 @@
+// Stand-in for the host's API (Autodesk.Revit.DB): shared-parameter definitions (DefinitionFile, groups, ExternalDefinition)
+// and the document's parameter bindings (BindingMap, InstanceBinding, TypeBinding, CategorySet).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Autodesk.Revit.DB
+{
+    public partial class DefinitionFile
+    {
+        public DefinitionFile(string filename) { Filename = filename; }
+        public string Filename { get; }
+        public DefinitionGroups Groups { get; } = new DefinitionGroups();
+    }
+
+    public partial class DefinitionGroups : List<DefinitionGroup>
+    {
+        public DefinitionGroup get_Item(string name) => this.FirstOrDefault(g => g.Name == name);
+    }
+
+    public partial class DefinitionGroup
+    {
+        public DefinitionGroup(string name) { Name = name; }
+        public string Name { get; }
+        public Definitions Definitions { get; } = new Definitions();
+    }
+
+    public partial class Definitions : List<Definition>
+    {
+        public Definition get_Item(string name) => this.FirstOrDefault(d => d.Name == name);
+    }
+
+    public partial class ExternalDefinition : Definition
+    {
+        public ExternalDefinition(string name, Guid guid, string dataType = "", string description = "") : base(name)
+        {
+            GUID = guid;
+            DataType = dataType;
+            Description = description;
+        }
+
+        public Guid GUID { get; }
+        /// <summary>Stand-in only: the file's DATATYPE text (e.g. LENGTH, TEXT).</summary>
+        public string DataType { get; }
+        public string Description { get; }
+    }
+
+    public partial class CategorySet : IEnumerable<Category>
+    {
+        readonly List<Category> _categories = new List<Category>();
+
+        public int Size => _categories.Count;
+        public bool IsEmpty => _categories.Count == 0;
+        public bool Contains(Category category) => _categories.Any(c => c.Id == category.Id);
+
+        public bool Insert(Category category)
+        {
+            if (Contains(category)) return false;
+            _categories.Add(category);
+            return true;
+        }
+
+        public IEnumerator<Category> GetEnumerator() => _categories.GetEnumerator();
+        System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public abstract partial class Binding { }
+
+    public abstract partial class ElementBinding : Binding
+    {
+        protected ElementBinding(CategorySet categories) { Categories = categories; }
+        public CategorySet Categories { get; set; }
+    }
+
+    public partial class InstanceBinding : ElementBinding
+    {
+        public InstanceBinding(CategorySet categories) : base(categories) { }
+    }
+
+    public partial class TypeBinding : ElementBinding
+    {
+        public TypeBinding(CategorySet categories) : base(categories) { }
+    }
+
+    /// <summary>The document's parameter bindings, one per parameter name; a bound definition takes the group it is bound under.</summary>
+    public partial class BindingMap
+    {
+        readonly List<(Definition Key, Binding Item)> _entries = new List<(Definition, Binding)>();
+
+        int IndexOf(Definition key) => _entries.FindIndex(e => e.Key.Name == key.Name);
+
+        public int Size => _entries.Count;
+        public bool Contains(Definition key) => IndexOf(key) >= 0;
+        public Binding get_Item(Definition key) => IndexOf(key) is int i && i >= 0 ? _entries[i].Item : null;
+
+        /// <summary>False when the parameter is bound already.</summary>
+        public bool Insert(Definition key, Binding item, ForgeTypeId groupTypeId = null) => !Contains(key) && ReInsert(key, item, groupTypeId);
+
+        /// <summary>Binds the parameter, replacing its binding if it has one; a null group is "Other" (the empty id).</summary>
+        public bool ReInsert(Definition key, Binding item, ForgeTypeId groupTypeId = null)
+        {
+            key.GroupTypeId = groupTypeId ?? new ForgeTypeId();
+            int i = IndexOf(key);
+            if (i >= 0) _entries[i] = (key, item);
+            else _entries.Add((key, item));
+            return true;
+        }
+
+        public DefinitionBindingMapIterator ForwardIterator() => new DefinitionBindingMapIterator(_entries.ToList());
+    }
+
+    public partial class DefinitionBindingMapIterator
+    {
+        readonly List<(Definition Key, Binding Item)> _entries;
+        int _index = -1;
+
+        internal DefinitionBindingMapIterator(List<(Definition, Binding)> entries) { _entries = entries; }
+
+        public Definition Key => _entries[_index].Key;
+        public Binding Current => _entries[_index].Item;
+        public bool MoveNext() => ++_index < _entries.Count;
+        public void Reset() { _index = -1; }
+    }
+}
