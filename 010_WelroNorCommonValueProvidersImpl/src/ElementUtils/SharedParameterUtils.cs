@@ -1,26 +1,19 @@
 using System.Collections.Generic;
-using System.Linq;
 using Autodesk.Revit.DB;
 
 namespace WelroNor.ElementUtils
 {
     public static class SharedParameterUtils
     {
-        /// <summary>One binding per shared parameter found on the document's elements, bound to the categories of the elements that carry it.</summary>
+        /// <summary>One binding per shared parameter bound in the document.</summary>
         public static IEnumerable<SharedParameterBinding> CollectExistingSharedParameterBindigs(Document doc)
         {
-            return doc.Elements
-                .Where(e => e.Category != null)
-                .SelectMany(e => e.Parameters.Where(p => p.IsShared).Select(p => new { p.Definition, e.Category }))
-                .GroupBy(x => x.Definition.Name)
-                .Select(g =>
-                {
-                    var categories = new CategorySet();
-                    foreach (var x in g)
-                        categories.Insert(x.Category);
-                    return new SharedParameterBinding(g.First().Definition, new ElementBinding(categories));
-                })
-                .ToList();
+            var bindings = new List<SharedParameterBinding>();
+            var it = doc.ParameterBindings.ForwardIterator();
+            while (it.MoveNext())
+                if (it.Key is ExternalDefinition && it.Current is ElementBinding binding)
+                    bindings.Add(new SharedParameterBinding(it.Key, binding));
+            return bindings;
         }
     }
 }
