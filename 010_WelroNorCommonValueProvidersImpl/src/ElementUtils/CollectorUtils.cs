@@ -16,5 +16,12 @@ namespace WelroNor.ElementUtils
         {
             return doc.GetElement(id);
         }
+
+        /// <summary>The family instances hosted by the element.</summary>
+        public static IEnumerable<Element> GetAllDependantElements(Element element)
+        {
+            return new FilteredElementCollector(element.Document).OfClass(typeof(FamilyInstance))
+                .Where(x => (x as FamilyInstance).Host?.Id == element.Id).ToList();
+        }
     }
 }

@@ -24,7 +24,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.V
             // they stay in agreement. The show reason is set only on the additional element.
             return
                 new NoggingBlockVm(block: settings.NoggingSettings.Block, extendEndsEnabled: extendEndsEnabled,
-                    studType: StudType.King, configurationType: frame.GetConfigurationType(),
+                    studType: StudType.KingStud, configurationType: frame.GetConfigurationType(),
                     isOpeningNogging: isOpeningNogging, typesFilter: typesFilter, doc: doc,
                     typeOfNogging: TypeOfNogging.Horizontal, eventAggregator: eventAggregator,
                     additionalElement: new HorAdditionalElementVM(setting: settings, typesFilter: typesFilter,

@@ -1,0 +1,7 @@
+namespace WelroNor.Revit.FramingExtensions4D.Classes.DataClasses.AdditionalElement
+{
+    /// <summary>A block of noggings.</summary>
+    public class NoggingBlock
+    {
+    }
+}

@@ -1,0 +1,18 @@
+// Stand-in for the host's API (Autodesk.Revit.DB.CurveArray): an ordered list of curves.
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Autodesk.Revit.DB
+{
+    public partial class CurveArray : IEnumerable<Curve>
+    {
+        readonly List<Curve> _curves = new List<Curve>();
+
+        public int Size => _curves.Count;
+        public bool IsEmpty => _curves.Count == 0;
+        public void Append(Curve curve) { _curves.Add(curve); }
+        public Curve get_Item(int index) => _curves[index];
+        public IEnumerator<Curve> GetEnumerator() => _curves.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+}
