@@ -38,8 +38,6 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public partial class Reference { }
-
     public abstract partial class Face : GeometryObject
     {
         public Reference Reference { get; } = new Reference();
