@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using Autodesk.Revit.DB;
 
 namespace WelroNor.Revit.FramingExtensions4D
@@ -8,5 +10,18 @@ namespace WelroNor.Revit.FramingExtensions4D
         public static string CONF_PREFIX { get; set; } = "Metric";
         public static string CONF_PREFIX_SHORT { get; set; } = "M";
         public static DisplayUnit DUT { get; set; } = DisplayUnit.METRIC;
+
+        /// <summary>Folder of the part split configurations for the library's unit system.</summary>
+        public static string GetSplitPartsConfigPath() => GetConfigPath("SplitPartsConfigurations");
+
+        /// <summary>Folder of the sheathing split configurations for the library's unit system.</summary>
+        public static string GetSplitSheathingPartsConfigPath() => GetConfigPath("SplitSheathingPartsConfigurations");
+
+        private static string GetConfigPath(string folderName)
+        {
+            string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "WelroNor", folderName, CONF_PREFIX);
+            Directory.CreateDirectory(path);
+            return path;
+        }
     }
 }

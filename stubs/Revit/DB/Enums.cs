@@ -26,6 +26,7 @@ namespace Autodesk.Revit.DB
         OST_Levels = -2000240,
         OST_Grids = -2000220,
         OST_Views = -2000279,
+        OST_DivisionProfile = -2000480,
     }
 
     public enum BuiltInParameter

@@ -57,7 +57,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
         {
             get
             {
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != FRAME_HOST_TYPES.NONE)
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != TOOL_FRAME_HOST_TYPE.NONE)
                 {
                     return GLOBAL_STATE.IsSteelTool()
                         ? "pack://application:,,,/WelroNor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\ImagesFloorMetal\\Tree\\"
@@ -78,7 +78,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
         {
             get
             {
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != FRAME_HOST_TYPES.NONE)
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != TOOL_FRAME_HOST_TYPE.NONE)
                 {
                     return GLOBAL_STATE.IsSteelTool()
                         ? "pack://application:,,,/WelroNor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\ImagesFloorMetal\\Tree\\"
@@ -108,7 +108,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                 // The connection pages (L, V, T, and the start/end tabs) are hidden whenever a
                 // frame host type is set, unless OPEN_ALL_TREE is on. With no host type they are
                 // always shown.
-                if (GLOBAL_STATE.FRAME_HOST_TYPE != FRAME_HOST_TYPES.NONE && !GLOBAL_SETTINGS.OPEN_ALL_TREE)
+                if (GLOBAL_STATE.FRAME_HOST_TYPE != TOOL_FRAME_HOST_TYPE.NONE && !GLOBAL_SETTINGS.OPEN_ALL_TREE)
                 {
                     isVisibleTreeOrTab = false;
                 }

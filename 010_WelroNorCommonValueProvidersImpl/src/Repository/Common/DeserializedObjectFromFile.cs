@@ -1,0 +1,16 @@
+namespace WelroNor.Repository.Common
+{
+    /// <summary>An object read from a file, with the file it came from.</summary>
+    public class DeserializedObjectFromFile<T>
+    {
+        public DeserializedObjectFromFile(T item, string filePath)
+        {
+            Item = item;
+            FilePath = filePath;
+        }
+
+        public T Item { get; set; }
+
+        public string FilePath { get; set; }
+    }
+}
