@@ -4,7 +4,6 @@ using System.Windows.Input;
 using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.Model;
 using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using WelroNor.Revit.WPFStyles.Base;
-using Prism.Commands;
 using System.Xml.Serialization;
 using WelroNor.Common.UI;
 using WelroNor.Utilities;
@@ -63,7 +62,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SpliSing
                 // direction stays as it is.
                 try
                 {
-                    object xml = AppDomainUtils.ApplicationData.DeserializeXml(typeof(SplitSingleVM), "SplitSingleWindowDataSettings.xml");
+                    object xml = WelroNor.Utilities.AppDomainUtils.ApplicationData.DeserializeXml(typeof(SplitSingleVM), "SplitSingleWindowDataSettings.xml");
                     SplitSingleVM pageSettings = xml as SplitSingleVM;
                     if (pageSettings != null)
                     {
@@ -74,7 +73,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SpliSing
                 modelessSplitForm = new SpliSinglePartForm();
 
                 modelessSplitForm.DataContext = this;
-                modelessSplitForm.Title = Localization.GetString("globalMessageSelectPartToSplit");
+                modelessSplitForm.Title = Ac.Mui.Localization.GetString("globalMessageSelectPartToSplit");
                 RevitOwnerWindowHandler.SetOwner(modelessSplitForm);
                 ConfigurabelWindowSettingsAutomatic.BindWindowSettingsToFile(modelessSplitForm, "SplitSingleWindowSettings.xml");
 
