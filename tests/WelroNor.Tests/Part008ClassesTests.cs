@@ -26,6 +26,9 @@ namespace WelroNor.Tests
 {
     public class Part008ClassesTests
     {
+        // the wall tool frames walls; other tests may leave another tool's kind set
+        public Part008ClassesTests() { GLOBAL_STATE.FRAME_HOST_TYPE = TOOL_FRAME_HOST_TYPE.WALL; }
+
         // A wall along +X from start, its outline given as (along, height) corners, with one stud hosted by it.
         static List<Element> FramedWall(Document doc, XYZ start, double length, params double[] uv)
         {
