@@ -26,6 +26,8 @@ namespace Autodesk.Revit.DB
         OST_Levels = -2000240,
         OST_Grids = -2000220,
         OST_Views = -2000279,
+        OST_StructConnectionTags = -2009011,
+        OST_StructuralFramingTags = -2009012,
     }
 
     public enum BuiltInParameter

@@ -1,4 +1,5 @@
 using Ac.Mui;
+using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using System;
 using System.Runtime.InteropServices;
 

@@ -1,6 +1,7 @@
 namespace WelroNor.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs;
 using System;
 using Ac.Mui;
+using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 
 public class PointEndFacesTab3 : MouseMoveChangeImageTabBase
 {

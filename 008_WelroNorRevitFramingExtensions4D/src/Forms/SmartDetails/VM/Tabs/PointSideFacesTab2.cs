@@ -2,6 +2,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs;
 
 using System;
 using Ac.Mui;
+using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 
 public class PointSideFacesTab2 : MouseMoveChangeImageTabBase
 {

@@ -1,5 +1,6 @@
 using System;
 using Ac.Mui;
+using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 
 namespace WelroNor.Revit.FramingExtensions4D.Forms.SmartDetails.VM.Tabs;
 

@@ -1,0 +1,9 @@
+namespace WelroNor.Revit.FramingExtensions4D.Forms.SmartAssemblies
+{
+    public enum RebarDimensionPositioningRules
+    {
+        BottomRight,
+        NoRule,
+        TopLeftRule
+    }
+}
