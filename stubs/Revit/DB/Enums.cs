@@ -27,6 +27,8 @@ namespace Autodesk.Revit.DB
         OST_Grids = -2000220,
         OST_Views = -2000279,
         OST_DivisionProfile = -2000480,
+        OST_StructConnectionTags = -2009011,
+        OST_StructuralFramingTags = -2009012,
     }
 
     public enum BuiltInParameter
