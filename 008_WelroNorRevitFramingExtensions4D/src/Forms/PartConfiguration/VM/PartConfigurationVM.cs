@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Xml.Serialization;
 using WelroNor.Repository.Configuration;
+using WelroNor.Utilities.SerializationUtils;
 using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SheetingDimensions;
 
 namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
@@ -42,9 +43,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
         /// <summary>Saves to "name.xml" in the part split configuration folder.</summary>
         public void Persist()
         {
-            string file = Path.Combine(GLOBAL_PARAMETERS.GetSplitPartsConfigPath(), ConfigurationName + ".xml");
-            using (var stream = File.Create(file))
-                new XmlSerializer(typeof(PartConfigurationVM)).Serialize(stream, this);
+            Serializer.SerializeXml(this, Path.Combine(GLOBAL_PARAMETERS.GetSplitPartsConfigPath(), ConfigurationName + ".xml"));
         }
     }
 }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Xml.Serialization;
 using WelroNor.Repository.Configuration;
+using WelroNor.Utilities.SerializationUtils;
 using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SheetingDimensions;
 
 namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
@@ -36,9 +37,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
         /// <summary>Saves to "name.xml" in the sheathing split configuration folder.</summary>
         public void Persist()
         {
-            string file = Path.Combine(GLOBAL_PARAMETERS.GetSplitSheathingPartsConfigPath(), ConfigurationName + ".xml");
-            using (var stream = File.Create(file))
-                new XmlSerializer(typeof(SheathingConfigurationVM)).Serialize(stream, this);
+            Serializer.SerializeXml(this, Path.Combine(GLOBAL_PARAMETERS.GetSplitSheathingPartsConfigPath(), ConfigurationName + ".xml"));
         }
     }
 }

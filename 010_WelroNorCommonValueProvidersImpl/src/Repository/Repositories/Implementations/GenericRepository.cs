@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.IO;
-using System.Xml.Serialization;
 using WelroNor.Repository.Common;
 using WelroNor.Repository.Configuration;
 using WelroNor.Repository.Configuration.Interfaces;
+using WelroNor.Utilities.SerializationUtils;
 
 namespace WelroNor.Repository.Repositories.Implementations
 {
@@ -20,13 +20,9 @@ namespace WelroNor.Repository.Repositories.Implementations
             string path = GetPath();
             if (!Directory.Exists(path))
                 return;
-            var serializer = new XmlSerializer(typeof(T));
             foreach (string file in Directory.GetFiles(path, "*.xml"))
             {
-                using (var stream = File.OpenRead(file))
-                {
-                    _configurations.Add(new DeserializedObjectFromFile<T>((T)serializer.Deserialize(stream), file));
-                }
+                _configurations.Add(new DeserializedObjectFromFile<T>((T)Serializer.DeserializeXml(typeof(T), file, false, false), file));
             }
         }
 
