@@ -3,9 +3,11 @@ using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
 using WelroNor.Revit.FramingExtensions4D;
 using WelroNor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.OpeningModel.Configurations.LayeredTypes;
+using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.Model;
 using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM;
 using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.PartConfiguration;
 using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SheetingDimensions;
+using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SpliSinglePart;
 using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F;
 using Xunit;
@@ -125,6 +127,16 @@ namespace WelroNor.Tests
             Assert.False(sheet.AllowsDimensions(2500, 1000));
             sheet.Flip(true);
             Assert.Equal((2400.0, 1200.0), (sheet.Width, sheet.Length));
+        }
+
+        // ShowSpliPartForm, Close, FormClosing and IsFormShowing read the static SpliSinglePartForm (a WPF Window): followed through the code, not run.
+        [Fact]
+        public void P5_SplitDirectionIsKeptAfterTheVmIsGone()
+        {
+            var vm = new SplitSingleVM { HorizontalSheatingPlacementDirection = HorizontalSheathingDirection.RightToLeft };
+            Assert.Equal((HorizontalSheathingDirection.RightToLeft, HorizontalSheathingDirection.RightToLeft), (vm.HorizontalSheatingPlacementDirection, SplitSingleVM.LastPickedHorizontalSheatingPlacementDirection));
+            Assert.Equal(HorizontalSheathingDirection.LeftToRight, new SplitSingleVM().HorizontalSheatingPlacementDirection);
+            Assert.Equal(HorizontalSheathingDirection.RightToLeft, SplitSingleVM.LastPickedHorizontalSheatingPlacementDirection);
         }
     }
 }
