@@ -85,7 +85,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms
         private FrameHostType _ft = FrameHostType.FloorFrame;
         private TreeNodeInfoVM _commonSettings = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionCommonSettings", ""), @"pack://application:,,,/WelroNor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Common_Settings.png", "CommonSettings", "WallFrame");
         private TreeNodeInfoVM _wallFraming = new TreeNodeInfoVM("Wall Framing", @"pack://application:,,,/WelroNor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Common_Settings.png", "WallFraming", "OpeningFrame");
-        private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""), @"pack://application:,,,/WelroNor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png", "WindowFraming", @"pack://application:,,,/WelroNor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png");
+        private TreeNodeInfoVM _windowFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionWindowFraming", ""), @"pack://application:,,,/WelroNor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Window_Framing.png", "WindowFraming", "OpeningFrame");
         private TreeNodeInfoVM _doorFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionDoorFraming", ""), @"pack://application:,,,/WelroNor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Door_Framing.png", "DoorFraming", "DoorFraming");
         private TreeNodeInfoVM _openingFraming = new TreeNodeInfoVM(FramingLocalizationUtils.GetString("globalCaptionOpeningFraming", ""), @"pack://application:,,,/WelroNor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Opening_Framing.png", "OpeningFraming", "OpeningFrame");
         private TreeNodeInfoVM _lConnection = new TreeNodeInfoVM("L Connection", @"pack://application:,,,/WelroNor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\L_Connections.png", "LConnection", "OpeningFrame");
@@ -188,7 +188,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms
             tree.Nogging.PreviewResourceImage =  addInPrefix + tree.Nogging.PreviewResourceImage;
             tree.Nogging2.PreviewResourceImage =  addInPrefix + tree.Nogging2.PreviewResourceImage;
             tree.VerticalNogging.PreviewResourceImage = addInPrefix + tree.VerticalNogging.PreviewResourceImage;
-            tree.Brace.PreviewResourceImage =  tree.Brace.PreviewResourceImage;
+            tree.Brace.PreviewResourceImage =  addInPrefix + tree.Brace.PreviewResourceImage;
             return tree;
         }
         /// <summary>
