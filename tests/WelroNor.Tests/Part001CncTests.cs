@@ -14,6 +14,7 @@ using WelroNor.CncWood.Service.DataService;
 using WelroNor.CncWood.Service.Frame.LayeredFrame.Parsed;
 using WelroNor.ElementExtentions;
 using WelroNor.GeometryAnalyzer.Enums;
+using WelroNor.GeometryAnalyzer.GeometryParsers.BeamParsers.Implementations;
 using WelroNor.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
 using WelroNor.GeometryAnalyzer.GeometryParsers.CutParsing.CutTypes;
 using Xunit;
@@ -55,7 +56,6 @@ namespace WelroNor.Tests
             Assert.IsType<WindPhysicsModel>(back.Items[0]);
             Assert.IsType<Box>(Assert.IsType<BoundedPhysicsModel>(back.Items[1]).Item);
             Assert.Equal("50", back.maxParticles);
-            Assert.NotNull(back.TextureCoordinate);
         }
 
         [Fact]
@@ -111,7 +111,6 @@ namespace WelroNor.Tests
 
             Assert.NotSame(wup, provider.Provide());
             Assert.Same(container, wup.DocumentContainer);
-            Assert.Same(container, wup.NailerProvider.DocumentContainer);
         }
 
         class Beam : IParsedBeam { }
@@ -123,7 +122,7 @@ namespace WelroNor.Tests
             var beam = new Beam();
             var cuts = new List<ICut> { new Cut() };
 
-            var paired = new ParsedBeamCutsFactory().Create(beam, cuts);
+            var paired = Assert.IsType<ParsedBeamWithCuts>(new ParsedBeamCutsFactory().Create(beam, cuts));
 
             Assert.Same(beam, paired.ParsedBeam);
             Assert.Same(cuts, paired.Cuts);

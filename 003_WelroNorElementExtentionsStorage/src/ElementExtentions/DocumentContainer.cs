@@ -6,15 +6,13 @@ namespace WelroNor.ElementExtentions
     /// <summary>Holds the application and its active document.</summary>
     public class DocumentContainer
     {
+        private readonly UIApplication _uiApplication;
+
         public DocumentContainer(UIApplication uiApplication)
         {
-            UIApplication = uiApplication;
+            _uiApplication = uiApplication;
         }
 
-        public UIApplication UIApplication { get; }
-
-        public UIDocument UIDocument => UIApplication?.ActiveUIDocument;
-
-        public Document Document => UIDocument?.Document;
+        public Document Document => _uiApplication?.ActiveUIDocument?.Document;
     }
 }

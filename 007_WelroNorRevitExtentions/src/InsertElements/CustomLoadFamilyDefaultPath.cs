@@ -8,11 +8,8 @@ namespace WelroNor.Revit.Extentions.InsertElements
     /// </summary>
     public class CustomLoadFamilyDefaultPath
     {
-        private readonly Application _application;
-
         public CustomLoadFamilyDefaultPath(Application application)
         {
-            _application = application;
         }
 
         public void Remove()

@@ -13,7 +13,6 @@ namespace WelroNor.Revit.Extentions.InsertElements.VirtualGrid.Grouping
         /// </summary>
         public static List<FamilyInstance> GetGroupElementsVG(Space space, string groupID)
         {
-            if (space?.Document == null) return new List<FamilyInstance>();
             Document doc = space.Document;
             return new FilteredElementCollector(doc).OfClass(typeof(FamilyInstance)).Cast<FamilyInstance>()
                 .Where(fi => fi.Space != null && fi.Space.Id == space.Id && doc.GetElement(fi.GroupId)?.Name == groupID)

@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using WelroNor.CncWood.Service.Frame.LayeredFrame.Parsed;
-
 namespace WelroNor.CncWood.Service.CncDataFormat
 {
     /// <summary>
@@ -8,10 +5,5 @@ namespace WelroNor.CncWood.Service.CncDataFormat
     /// </summary>
     public interface IFileNameProvider
     {
-        string FileExtention { get; set; }
-
-        string GenerateFileName(List<IParsedHost> parsedFrames);
-
-        void ClearNames();
     }
 }

@@ -1,6 +1,6 @@
 namespace WelroNor.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
 {
-    public interface IParsedBeam : IParsedElement
+    public interface IParsedBeam
     {
     }
 }

@@ -1,6 +1,3 @@
-using System.Collections.Generic;
-using WelroNor.GeometryAnalyzer.GeometryParsers.CutParsing.CutTypes;
-
 namespace WelroNor.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
 {
     /// <summary>
@@ -8,8 +5,5 @@ namespace WelroNor.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
     /// </summary>
     public interface IParsedBeamWithCuts
     {
-        IParsedBeam ParsedBeam { get; set; }
-
-        List<ICut> Cuts { get; set; }
     }
 }

@@ -1,7 +1,3 @@
-using System.Collections.Generic;
-using WelroNor.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces;
-using WelroNor.GeometryAnalyzer.GeometryParsers.CutParsing.CutTypes;
-
 namespace WelroNor.GeometryAnalyzer.GeometryParsers.CutParsing.CutDemands
 {
     /// <summary>
@@ -9,6 +5,5 @@ namespace WelroNor.GeometryAnalyzer.GeometryParsers.CutParsing.CutDemands
     /// </summary>
     public interface IParsedBeamCutsFactory
     {
-        IParsedBeamWithCuts Create(IParsedBeam beamM, List<ICut> cuts);
     }
 }

@@ -13,13 +13,10 @@ namespace WelroNor.CncWood.Service.CncDataFormat.Implementations.WupMachine
         public Wup(DocumentContainer docH, NailerProvider nailerProvider)
         {
             DocumentContainer = docH;
-            NailerProvider = nailerProvider;
         }
 
         #endregion //.ctor
 
         public DocumentContainer DocumentContainer { get; }
-
-        public NailerProvider NailerProvider { get; }
     }
 }

@@ -11,11 +11,8 @@ namespace WelroNor.CncWood.Service.CncDataFormat.Implementations.WupMachine.Prov
 
         public NailerProvider(DocumentContainer docH)
         {
-            DocumentContainer = docH;
         }
 
         #endregion //.ctor
-
-        public DocumentContainer DocumentContainer { get; }
     }
 }
