@@ -1,4 +1,3 @@
-using Autodesk.Revit.DB;
 using WelroNor.Common.Model;
 using WelroNor.Repository.Repositories.Interfaces;
 
@@ -6,6 +5,5 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.DataRepositories
 {
     public interface IDimensionTypesRepository : IGetRepositoryWithMaybe<DisplayModel>
     {
-        FamilySymbol GetTagType(string id);
     }
 }

@@ -9,7 +9,7 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories
         public ElementWithFaceMeasure Create(ElementMeasureFactoryHelper helper)
         {
             return new ElementWithFaceMeasure(helper.Element, helper.FacesProvider(helper.Element),
-                helper.RightDirection, helper.UpDirection, helper.Document);
+                helper.RightDirection, helper.UpDirection);
         }
     }
 }

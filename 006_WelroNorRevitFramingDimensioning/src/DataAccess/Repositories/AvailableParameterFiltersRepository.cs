@@ -10,15 +10,19 @@ namespace WelroNor.Revit.FramingDimensioning.DataAccess.Repositories
 	/// <summary>The parameter filters of a category, as a copy of the provider's list.</summary>
 	public class AvailableParameterFiltersRepository : IGetRepositoryWithCategory<IFilterBy<Element, Parameter, object>>
 	{
+		#region Variables
 		readonly ISmartDimensionsAvailableParameterFilters _parametersProvider;
-		readonly Document _doc;
 
+		#endregion
+
+		#region Constructor
 		public AvailableParameterFiltersRepository(ISmartDimensionsAvailableParameterFilters parametersProvider, Document doc)
 		{
 			_parametersProvider = parametersProvider;
-			_doc = doc;
 		}
+		#endregion
 
+		#region Methods
 		public List<IFilterBy<Element, Parameter, object>> Get()
 		{
 			return _parametersProvider.Get();
@@ -33,5 +37,6 @@ namespace WelroNor.Revit.FramingDimensioning.DataAccess.Repositories
 		{
 			return new List<IFilterBy<Element, Parameter, object>>(_parametersProvider.GetForCatagory(categoryId));
 		}
+		#endregion
 	}
 }

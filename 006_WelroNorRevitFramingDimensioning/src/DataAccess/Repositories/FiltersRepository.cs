@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Linq;
 using WelroNor.CollectionExtensions;
 using WelroNor.Common.Filtering.Interfaces;
 using WelroNor.Common.Model;
@@ -7,20 +6,19 @@ using WelroNor.Repository.Repositories.Interfaces;
 
 namespace WelroNor.Revit.FramingDimensioning.DataAccess.Repositories
 {
-	/// <summary>The kinds of filter a user can pick.</summary>
+	/// <summary>The kinds of filter a user can pick; the factory keeps it but never reads it.</summary>
 	public class FiltersRepository : IGetRepositoryWithMaybe<DisplayModel<IFilterProvider>>
 	{
-		readonly List<DisplayModel<IFilterProvider>> _filters = new List<DisplayModel<IFilterProvider>>();
-
+		#region Methods
 		public List<DisplayModel<IFilterProvider>> Get()
 		{
-			return _filters.ToList();
+			return new List<DisplayModel<IFilterProvider>>();
 		}
 
 		public Maybe<DisplayModel<IFilterProvider>> Get(string id)
 		{
-			var filter = _filters.FirstOrDefault(f => f.Id == id);
-			return filter == null ? Maybe<DisplayModel<IFilterProvider>>.None() : Maybe<DisplayModel<IFilterProvider>>.Some(filter);
+			return Maybe<DisplayModel<IFilterProvider>>.None();
 		}
+		#endregion
 	}
 }

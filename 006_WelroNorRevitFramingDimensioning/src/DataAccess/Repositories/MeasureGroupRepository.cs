@@ -11,13 +11,19 @@ namespace WelroNor.Revit.FramingDimensioning.DataAccess.Repositories
 	/// <summary>The values dimensions can be grouped by: one per parameter filter of the category.</summary>
 	public class MeasureGroupRepository : IGetRepositoryWithCategory<DisplayModel<ElementComparerModel>>
 	{
+		#region Variables
 		readonly ISmartDimensionsAvailableParameterFilters _parametersProvider;
 
+		#endregion
+
+		#region Constructor
 		public MeasureGroupRepository(ISmartDimensionsAvailableParameterFilters parametersProvider)
 		{
 			_parametersProvider = parametersProvider;
 		}
+		#endregion
 
+		#region Methods
 		public List<DisplayModel<ElementComparerModel>> Get()
 		{
 			return new List<DisplayModel<ElementComparerModel>>();
@@ -34,5 +40,6 @@ namespace WelroNor.Revit.FramingDimensioning.DataAccess.Repositories
 				.Select(f => new DisplayModel<ElementComparerModel>(f.Name, f.Name, new ElementComparerModel(f)))
 				.ToList();
 		}
+		#endregion
 	}
 }

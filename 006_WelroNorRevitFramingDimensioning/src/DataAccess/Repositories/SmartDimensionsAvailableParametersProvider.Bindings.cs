@@ -6,9 +6,11 @@ namespace WelroNor.Revit.FramingDimensioning.DataAccess.Repositories
 {
 	public partial class SmartDimensionsAvailableParametersProvider
 	{
+		#region Methods
 		private IEnumerable<int> GetCategoriesOfParameterBinding(ElementBinding binding)
 		{
-			return binding.Categories.Select(c => c.Id.IntegerValue).ToList();
+			return binding.Categories.Select(c => c.Id.IntegerValue);
 		}
+		#endregion
 	}
 }

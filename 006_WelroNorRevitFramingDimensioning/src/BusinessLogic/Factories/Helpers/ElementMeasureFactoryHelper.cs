@@ -16,7 +16,6 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers
             FacesProvider = facesProvider;
             RightDirection = rightDirection;
             UpDirection = upDirection;
-            Document = document;
         }
 
         public ElementOrLinkedElement Element { get; }
@@ -28,7 +27,5 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories.Helpers
         public XYZ RightDirection { get; }
 
         public XYZ UpDirection { get; }
-
-        public Document Document { get; }
     }
 }

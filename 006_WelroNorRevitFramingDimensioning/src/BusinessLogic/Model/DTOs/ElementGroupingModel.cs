@@ -6,11 +6,8 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Model.DTOs
     {
         public ElementGroupingModel(ElementOrLinkedElement element, int groupId)
         {
-            Element = element;
             GroupId = groupId;
         }
-
-        public ElementOrLinkedElement Element { get; }
 
         public int GroupId { get; }
     }

@@ -11,19 +11,16 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Model.Measure
     /// <summary>An element and the faces its dimensions refer to.</summary>
     public class ElementWithFaceMeasure : ElementMeasureBase
     {
-        public ElementWithFaceMeasure(ElementOrLinkedElement element, IList<ElementFace> faces, XYZ rightDirection, XYZ upDirection, Document document)
+        public ElementWithFaceMeasure(ElementOrLinkedElement element, IList<ElementFace> faces, XYZ rightDirection, XYZ upDirection)
             : base(rightDirection, upDirection)
         {
             Element = element;
             Faces = faces;
-            Document = document;
         }
 
         public ElementOrLinkedElement Element { get; }
 
         public IList<ElementFace> Faces { get; }
-
-        public Document Document { get; }
 
         /// <summary>The planar faces facing along the direction (either way), as (position along it, face), in model coordinates.</summary>
         public IEnumerable<(double Position, ElementFace Face)> FacesAlong(XYZ direction)

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using Autodesk.Revit.DB;
-using WelroNor.Common.Filtering.Model;
 using WelroNor.CommonControls.Filtering.Implementations.FiltersBy;
+using WelroNor.Revit.FramingDimensioning.Common.Searching.Filters;
 
 namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Model.Rule
 {
@@ -21,16 +21,12 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Model.Rule
         /// <summary>Each condition asks the parameter named FilterBy.Name to equal the criterion; they are combined left to right.</summary>
         public bool PassesFilter(Element element)
         {
-            bool? result = null;
-            foreach (var filter in ActiveFilters())
+            return TypesFilterInstance.Combine(ActiveFilters().Select(filter =>
             {
                 var value = new ParameterFilterBy(filter.FilterBy.Name, element.Document, false).GetValue(element)
                             ?? new ParameterFilterBy(filter.FilterBy.Name, element.Document, true).GetValue(element);
-                var passes = Convert.ToString(value, CultureInfo.InvariantCulture) == (filter.FilterCriteriaApi ?? filter.FilterCriteria);
-                result = result == null ? passes
-                    : filter.BooleanOperation == FilterBooleanOperation.And ? result.Value && passes : result.Value || passes;
-            }
-            return result ?? true;
+                return (Convert.ToString(value, CultureInfo.InvariantCulture) == (filter.FilterCriteriaApi ?? filter.FilterCriteria), filter.BooleanOperation);
+            }));
         }
 
         private IEnumerable<FilteringConfiguration> ActiveFilters()

@@ -7,12 +7,10 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Providers.DimeniosnTy
     /// <summary>The dimension type the measurement details name.</summary>
     public class DimensionTypeProviderByDetails : IValueProvider<MeasurementDetails, DimensionType>
     {
-        readonly MeasureRule _rule;
         readonly IValueProvider<string, DimensionType> _dimensionTypeProvider;
 
         public DimensionTypeProviderByDetails(MeasureRule rule, IValueProvider<string, DimensionType> dimensionTypeProvider)
         {
-            _rule = rule;
             _dimensionTypeProvider = dimensionTypeProvider;
         }
 

@@ -23,15 +23,21 @@ namespace WelroNor.Revit.FramingDimensioning.Common.Searching.Filters
 
         public bool PassesFilter(Element element)
         {
-            bool? result = null;
-            foreach (var item in _typesFilter?.Items ?? new List<TypesFilterItem>())
+            return Combine((_typesFilter?.Items ?? new List<TypesFilterItem>()).Select(item =>
             {
                 var filterBy = _availableFilters.FirstOrDefault(f => f.Name == item.FilterByName);
-                var passes = filterBy != null &&
-                             Convert.ToString(filterBy.GetValue(element), CultureInfo.InvariantCulture) == item.Value;
+                return (filterBy != null &&
+                        Convert.ToString(filterBy.GetValue(element), CultureInfo.InvariantCulture) == item.Value, item.BooleanOperation);
+            }));
+        }
+
+        /// <summary>Combines the conditions left to right by their operation; no condition passes.</summary>
+        internal static bool Combine(IEnumerable<(bool Passes, FilterBooleanOperation Operation)> conditions)
+        {
+            bool? result = null;
+            foreach (var (passes, operation) in conditions)
                 result = result == null ? passes
-                    : item.BooleanOperation == FilterBooleanOperation.And ? result.Value && passes : result.Value || passes;
-            }
+                    : operation == FilterBooleanOperation.And ? result.Value && passes : result.Value || passes;
             return result ?? true;
         }
     }

@@ -23,7 +23,7 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Measure.MeasureStrate
                     return along.Where(a => a.Position > min + 1e-9 && a.Position < max - 1e-9).Select(a => a.Face);
                 }).ToList();
                 if (faces.Count > 0)
-                    result.Add(new ElementWithFaceMeasure(measure.Element, faces, measure.RightDirection, measure.UpDirection, measure.Document));
+                    result.Add(new ElementWithFaceMeasure(measure.Element, faces, measure.RightDirection, measure.UpDirection));
             }
             return result;
         }

@@ -6,11 +6,8 @@ namespace WelroNor.Revit.FramingDimensioning.Common.Comparers.Equality.ElementEq
     /// <summary>Groups elements by their group id (category); every category keeps its own group, configured or not.</summary>
     public class ElementGroupingByMeasureConfig : IEqualityComparer<ElementGroupingModel>
     {
-        readonly List<int> _ruleCategories;
-
         public ElementGroupingByMeasureConfig(IEnumerable<int> ruleCategories)
         {
-            _ruleCategories = new List<int>(ruleCategories);
         }
 
         public bool Equals(ElementGroupingModel x, ElementGroupingModel y)
