@@ -31,7 +31,7 @@ namespace WelroNor.Revit.FramingDimensioning.Common.Searching.Filters
             }));
         }
 
-        /// <summary>Combines the conditions left to right by their operation; no condition passes.</summary>
+        /// <summary>Combines the conditions left to right by their operation; with no conditions it passes.</summary>
         internal static bool Combine(IEnumerable<(bool Passes, FilterBooleanOperation Operation)> conditions)
         {
             bool? result = null;
