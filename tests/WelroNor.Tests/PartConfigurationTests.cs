@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.DB.Structure;
@@ -10,6 +11,7 @@ using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SheetingDime
 using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SpliSinglePart;
 using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs;
 using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.F;
+using WelroNor.Utilities.SerializationUtils;
 using Xunit;
 
 namespace WelroNor.Tests
@@ -91,7 +93,7 @@ namespace WelroNor.Tests
             Assert.True(repo.SaveConfigurationWithInstanceLogic(edit));
             Assert.False(repo.SaveConfigurationWithInstanceLogic(item.Copy(), plsOnlyInstances: true));
 
-            var read = new PartOrSheathingConfigurationVmRepository<SheathingConfigurationVM>().Configurations.Single().Item;
+            var read = (SheathingConfigurationVM)Serializer.DeserializeXml(typeof(SheathingConfigurationVM), Directory.GetFiles(repo.GetPath(), "*.xml").Single(), false, false);
             Assert.Equal(("Cfg", "g1", 1200.0), (read.ConfigurationName, read.GUID, read.SheatingDimensionSettings.Vertical.Width));
             Assert.True(repo.InsertToConfigurationsPartOrSheathing(edit));
             Assert.Equal(2, repo.Configurations.Count());

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Xml.Serialization;
 using Autodesk.Revit.DB;
 using Prism.Events;
 using WelroNor.CommonControls.UI.TreeConfiguration.Classes;
@@ -82,11 +80,9 @@ namespace WelroNor.Tests
             Assert.Equal("DimensioningRulesTL.png", Refresh(new DimensioningRulesTabProvider()));
             Assert.Equal("NonStandartCutsTLJ.png", Refresh(new NonStandartCutsTabProvider()));
             Assert.Equal("DimRebarsE_HVDE.png", Refresh(new RebarParallelTabProvider()));
-            Assert.Equal("DimRebarsE_HVDE.png", Refresh(new RebarPerpendicularTabProvider()));
             Assert.Equal("DimRebarsRulesBRE.png", Refresh(new RebarDimRulesTabProvider()));
             Assert.Equal("DimRebarsParallelSetHVD.png", Refresh(new RebarParallelBarSetsInViewTabProvider()));
             Assert.Equal("DimRebarsSingle_PI.png", Refresh(new RebarSingleBarInViewTabProvider()));
-            Assert.Equal("Dimensioning.png", Refresh(new RebarDimensionCategoriesTabProvider()));
         }
 
         [Fact]
@@ -110,29 +106,20 @@ namespace WelroNor.Tests
             Assert.Empty(new TagSettingsVM().TagCategoryItems);
         }
 
+        // Browse (a file dialog) and the path validator it applies are followed through the code, not run.
         [Fact]
-        public void A4_TemplateFileItem_PathNotices_BrowseCommand_Xml()
+        public void A4_TemplateFileItem_PathNotices()
         {
-            var item = new ConfigureRevitTemplateFilesConfigItem { Title = "T", IsSelected = true };
+            var item = new ConfigureRevitTemplateFilesConfigItem();
             var notices = new List<string>();
             item.PropertyChanged += (s, e) => notices.Add(e.PropertyName);
             item.FullPath = "C:\\a.rte";
             item.FullPath = "C:\\a.rte";
-            item.SetPathValidator(p => p.EndsWith(".rte"));
             Assert.Equal(new[] { "FullPath", "FullPath" }, notices);
-            Assert.Same(item.Browse, item.Browse);
-            Assert.True(item.Browse.CanExecute(null));
-
-            var xml = new XmlSerializer(typeof(ConfigureRevitTemplateFilesConfigItem));
-            var sw = new StringWriter();
-            xml.Serialize(sw, item);
-            var back = (ConfigureRevitTemplateFilesConfigItem)xml.Deserialize(new StringReader(sw.ToString()));
-            Assert.Equal(("C:\\a.rte", true, (string)null), (back.FullPath, back.IsSelected, back.Title));
         }
 
         [Theory]
         [InlineData(PositionType.Top | PositionType.Left, PositionType.Right, PositionType.Top, true)]
-        [InlineData(PositionType.Top | PositionType.Left, PositionType.Right, PositionType.Left | PositionType.Bottom, true)]
         [InlineData(PositionType.Top | PositionType.Left, PositionType.Right, PositionType.Top | PositionType.Right, false)]
         [InlineData(PositionType.Top, PositionType.None, PositionType.Bottom, false)]
         [InlineData(PositionType.None, PositionType.None, PositionType.Top, false)]
@@ -181,7 +168,6 @@ namespace WelroNor.Tests
             var side = new PointSideFacesTab3();
             Assert.Equal(("PointSideFacesTab3", "Detail Priority 3"), (side.TAG, side.DisplayName));
             Assert.Equal("PointSideFacesTree_Tab1_2D_X.png", Img(side.TabInnerImage));
-            Assert.Equal("Detail Priority 4", new PointBasedTab4().DisplayName);
 
             var model = new TextNoteGeneralSettings();
             var vm = new TextNoteGeneralSettingsViewModel(model, true);

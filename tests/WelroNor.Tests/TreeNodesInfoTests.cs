@@ -67,7 +67,7 @@ namespace WelroNor.Tests
             Assert.Same(src.DetailsOnStud, dst.DetailsOnStud);
 
             var tabs = new ObservableCollectionEx<NameIRuleParameterProviderExtended>(
-                new[] { "Bridging", "Bridging2", "VerHoleElements", "Bridging" }.Select(tag => new NameIRuleParameterProviderExtended(tag)));
+                new[] { "Bridging", "Bridging2", "VerHoleElements", "Bridging" }.Select(tag => new NameIRuleParameterProviderExtended { TAG = tag }));
             dst.SetTo(tabs);
             Assert.Equal(new[] { "Batten|True", "Flooring|False", "|False", "|True" }, tabs.Select(t => t.Name + "|" + t.IsVisible));
             Assert.EndsWith(@"Floor_Batten\Noging.png", tabs[0].ImageResourceName);
@@ -102,13 +102,13 @@ namespace WelroNor.Tests
             var header = new DoubleTabOpeningRuleParameterProviderBase { TAG = "CustomHeaderSill", DisplayName = "Header", StudsType = StudType.HeaderStud };
             header.RuleParameters.Add(new RuleParameter { ValueObject = new ObservableCollectionEx<IRuleParameterExtendedProvider> { nested } });
             var block = new NoggingBlockVm(null, false, StudType.TopStud, ConfigurationType.WoodLog, false, null, null, TypeOfNogging.Horizontal, null, null) { Index = 2 };
-            var wall = new NameIRuleParameterProviderExtended("WallFraming");
+            var wall = new NameIRuleParameterProviderExtended { TAG = "WallFraming" };
             foreach (var p in new IRuleParameterExtendedProvider[] {
                 new NoggingInfoVM { StudsType = StudType.NoggingStud, Index = 14 },
                 new NoggingInfoVM { GroupName = "Group", StudsType = StudType.INVALID },
                 new NoggingInfoVM { TAG = "CustomDisplayName", DisplayName = "Mine", StudsType = StudType.KingStud }, block, header })
                 wall.RuleParamProvider.Add(p);
-            var details = new NameIRuleParameterProviderExtended("DetailsOnStud");
+            var details = new NameIRuleParameterProviderExtended { TAG = "DetailsOnStud" };
             details.RuleParamProvider.Add(new NoggingInfoVM { DisplayName = "Keep", StudsType = StudType.KingStud });
 
             tree.SetTabNames(new ObservableCollectionEx<NameIRuleParameterProviderExtended> { wall, details }, StructuralMaterialType.Wood);

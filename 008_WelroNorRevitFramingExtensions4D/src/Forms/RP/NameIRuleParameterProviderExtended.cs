@@ -5,12 +5,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.RP
     /// <summary>A live tab of the framing-configuration tree and its rule-parameter pages.</summary>
     public class NameIRuleParameterProviderExtended
     {
-        public NameIRuleParameterProviderExtended(string tag)
-        {
-            TAG = tag;
-        }
-
-        public string TAG { get; }
+        public string TAG { get; set; }
         public string Name { get; set; }
         public string ImageResourceName { get; set; }
         public bool IsVisible { get; set; } = true;

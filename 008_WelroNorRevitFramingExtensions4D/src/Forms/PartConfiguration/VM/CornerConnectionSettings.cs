@@ -3,10 +3,6 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
     /// <summary>Connection settings of both sheathing layers at a corner.</summary>
     public class CornerConnectionSettings
     {
-        public CornerConnectionSettings()
-        {
-        }
-
         public PartConnectionSettings LConnectionFirstLayerSettings { get; set; } = new PartConnectionSettings();
 
         public PartConnectionSettings LConnectionSecondLayerSettings { get; set; } = new PartConnectionSettings();

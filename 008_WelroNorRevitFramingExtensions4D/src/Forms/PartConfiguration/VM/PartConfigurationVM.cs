@@ -1,17 +1,11 @@
-using System;
-using System.IO;
-using System.Xml.Serialization;
-using WelroNor.Repository.Configuration;
-using WelroNor.Utilities.SerializationUtils;
 using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SheetingDimensions;
 
 namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 {
-    /// <summary>Split configuration of a single-layer part, saved as XML in the part split configuration folder.</summary>
-    public class PartConfigurationVM : IXmlConfiguration, IXmlConfigurationWithPersistance<PartConfigurationVM>
+    /// <summary>Split configuration of a single-layer part.</summary>
+    public class PartConfigurationVM : SplitConfigurationVMBase<PartConfigurationVM>
     {
-        public string ConfigurationName { get; set; } = "";
-        public string GUID { get; set; } = Guid.NewGuid().ToString();
+        protected override string ConfigPath => GLOBAL_PARAMETERS.GetSplitPartsConfigPath();
 
         public SheatingDimensions SheatingDimensionSettings { get; set; } = new SheatingDimensions();
         public SheathingLayerSettings SheatingLayoutSettings { get; set; } = new SheathingLayerSettings();
@@ -27,23 +21,6 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
         public void InitDisplayAttributes()
         {
             SheatingDimensionSettings.InitDisplayAttributes(true);
-        }
-
-        public PartConfigurationVM Copy()
-        {
-            var serializer = new XmlSerializer(typeof(PartConfigurationVM));
-            using (var writer = new StringWriter())
-            {
-                serializer.Serialize(writer, this);
-                using (var reader = new StringReader(writer.ToString()))
-                    return (PartConfigurationVM)serializer.Deserialize(reader);
-            }
-        }
-
-        /// <summary>Saves to "name.xml" in the part split configuration folder.</summary>
-        public void Persist()
-        {
-            Serializer.SerializeXml(this, Path.Combine(GLOBAL_PARAMETERS.GetSplitPartsConfigPath(), ConfigurationName + ".xml"));
         }
     }
 }

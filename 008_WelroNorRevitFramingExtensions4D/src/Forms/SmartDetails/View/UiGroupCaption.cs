@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using WelroNor.Repository;
 using System.ComponentModel;
 using Autodesk.Revit.DB;
 
