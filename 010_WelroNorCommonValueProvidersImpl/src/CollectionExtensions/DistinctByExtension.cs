@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace WelroNor.CollectionExtensions
 {
@@ -8,14 +9,7 @@ namespace WelroNor.CollectionExtensions
         /// <summary>Keeps the first item of each key, in order.</summary>
         public static IEnumerable<T> DistinctByExt<T, TKey>(this IEnumerable<T> source, Func<T, TKey> keySelector)
         {
-            var seen = new HashSet<TKey>();
-            foreach (T item in source)
-            {
-                if (seen.Add(keySelector(item)))
-                {
-                    yield return item;
-                }
-            }
+            return source.DistinctBy(keySelector);
         }
     }
 }

@@ -2,16 +2,13 @@ using Autodesk.Revit.DB;
 
 namespace WelroNor.ElementUtils
 {
-    /// <summary>A shared parameter of a document and the binding that puts it on its categories.</summary>
+    /// <summary>The binding that puts a shared parameter of a document on its categories.</summary>
     public class SharedParameterBinding
     {
-        public SharedParameterBinding(Definition definition, ElementBinding bindingType)
+        public SharedParameterBinding(ElementBinding bindingType)
         {
-            Definition = definition;
             BindingType = bindingType;
         }
-
-        public Definition Definition { get; }
 
         public ElementBinding BindingType { get; }
     }

@@ -3,34 +3,26 @@ using WelroNor.CommonControls.UI.TreeConfiguration.Classes.Interfaces;
 
 namespace WelroNor.CommonControls.UI.TreeConfiguration.Classes
 {
-    /// <summary>Base of every tab: the values a tree window shows for one page, with change notices.</summary>
+    /// <summary>Base of every tab: the values a tree window shows for one page; the preview images, which change
+    /// while the window is open, give change notices.</summary>
     public class TreeViewTabProviderBase : ITreeViewTabProvider, INotifyPropertyChanged
     {
-        private string _tag = "";
-        private string _displayName = "";
-        private string _groupBoxDisplayName = "";
         private string _tabInnerImage = "";
         private string _tabOutterImage = "";
-        private object _data;
-        private bool _isVisible = true;
 
-        public TreeViewTabProviderBase()
-        {
-        }
+        public string TAG { get; set; } = "";
 
-        public string TAG { get { return _tag; } set { _tag = value; OnPropertyChanged(nameof(TAG)); } }
+        public string DisplayName { get; set; } = "";
 
-        public string DisplayName { get { return _displayName; } set { _displayName = value; OnPropertyChanged(nameof(DisplayName)); } }
-
-        public string GroupBoxDisplayName { get { return _groupBoxDisplayName; } set { _groupBoxDisplayName = value; OnPropertyChanged(nameof(GroupBoxDisplayName)); } }
+        public string GroupBoxDisplayName { get; set; } = "";
 
         public string TabInnerImage { get { return _tabInnerImage; } set { _tabInnerImage = value; OnPropertyChanged(nameof(TabInnerImage)); } }
 
         public string TabOutterImage { get { return _tabOutterImage; } set { _tabOutterImage = value; OnPropertyChanged(nameof(TabOutterImage)); } }
 
-        public object Data { get { return _data; } set { _data = value; OnPropertyChanged(nameof(Data)); } }
+        public object Data { get; set; }
 
-        public bool IsVisible { get { return _isVisible; } set { _isVisible = value; OnPropertyChanged(nameof(IsVisible)); } }
+        public bool IsVisible { get; set; } = true;
 
         public event PropertyChangedEventHandler PropertyChanged;
 

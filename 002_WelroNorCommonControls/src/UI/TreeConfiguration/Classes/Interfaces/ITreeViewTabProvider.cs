@@ -1,14 +1,11 @@
 namespace WelroNor.CommonControls.UI.TreeConfiguration.Classes.Interfaces
 {
-    /// <summary>One tab of a tree node: its tag, captions, preview images and the settings it edits.</summary>
+    /// <summary>One tab of a tree node: its tag, preview images and the settings it edits.</summary>
     public interface ITreeViewTabProvider
     {
         string TAG { get; set; }
-        string DisplayName { get; set; }
-        string GroupBoxDisplayName { get; set; }
         string TabInnerImage { get; set; }
         string TabOutterImage { get; set; }
         object Data { get; set; }
-        bool IsVisible { get; set; }
     }
 }
