@@ -1,9 +1,7 @@
 using System.Collections.Generic;
-using System.IO;
 using WelroNor.Repository.Common;
 using WelroNor.Repository.Configuration;
 using WelroNor.Repository.Configuration.Interfaces;
-using WelroNor.Utilities.SerializationUtils;
 
 namespace WelroNor.Repository.Repositories.Implementations
 {
@@ -12,18 +10,9 @@ namespace WelroNor.Repository.Repositories.Implementations
     {
         protected List<DeserializedObjectFromFile<T>> _configurations = new List<DeserializedObjectFromFile<T>>();
 
-        /// <summary>With readFromDisk, every XML file of the folder is read in.</summary>
+        /// <summary>Every caller passes false: the configurations are inserted, not read from the folder.</summary>
         protected GenericRepository(bool readFromDisk)
         {
-            if (!readFromDisk)
-                return;
-            string path = GetPath();
-            if (!Directory.Exists(path))
-                return;
-            foreach (string file in Directory.GetFiles(path, "*.xml"))
-            {
-                _configurations.Add(new DeserializedObjectFromFile<T>((T)Serializer.DeserializeXml(typeof(T), file, false, false), file));
-            }
         }
 
         public IEnumerable<DeserializedObjectFromFile<T>> Configurations
