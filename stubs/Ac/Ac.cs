@@ -22,12 +22,11 @@ namespace Ac.ProgressBar
     {
         public static bool IsShown { get; private set; }
         public static bool CancelButtonHidden { get; private set; }
-        public static string Caption { get; private set; } = "";
         public static string Status { get; set; } = "";
         public static string Comment { get; set; } = "";
 
-        public static void Show(string caption, bool showCancel = true) { Caption = caption; IsShown = true; CancelButtonHidden = !showCancel; }
-        public static void Hide(bool force = false) { IsShown = false; }
+        public static void Show(string caption, bool showCancel = true) { IsShown = true; CancelButtonHidden = !showCancel; }
+        public static void Hide(bool force) { IsShown = false; }
         public static void HideCancelButton() { CancelButtonHidden = true; }
     }
 }

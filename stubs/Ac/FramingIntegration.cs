@@ -18,7 +18,6 @@ namespace Ac.Revit.FramingIntegration
     public interface IFramingTool
     {
         IFramingToolDefinition Definition { get; set; }
-        IFramingIntegrationMenuDefinition Menu { get; set; }
         bool Activate();
     }
 

@@ -1,6 +1,4 @@
-// Stand-in for InputSimulator (WindowsInput, WindowsInput.Native): sends nothing, records each key it is asked to press.
-using System.Collections.Generic;
-
+// Stand-in for InputSimulator (WindowsInput, WindowsInput.Native): sends no input.
 namespace WindowsInput.Native
 {
     public enum VirtualKeyCode
@@ -18,13 +16,6 @@ namespace WindowsInput
 
     public partial class KeyboardSimulator
     {
-        /// <summary>Every key pressed through any simulator, in order.</summary>
-        public static List<Native.VirtualKeyCode> Pressed { get; } = new List<Native.VirtualKeyCode>();
-
-        public KeyboardSimulator KeyPress(Native.VirtualKeyCode keyCode)
-        {
-            Pressed.Add(keyCode);
-            return this;
-        }
+        public void KeyPress(Native.VirtualKeyCode keyCode) { }
     }
 }

@@ -4,7 +4,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.ApplicationServices
@@ -19,7 +18,7 @@ namespace Autodesk.Revit.ApplicationServices
             if (string.IsNullOrEmpty(SharedParametersFilename) || !File.Exists(SharedParametersFilename))
                 return null;
             var headers = new Dictionary<string, string[]>();
-            var file = new DefinitionFile(SharedParametersFilename);
+            var file = new DefinitionFile();
             var groupsById = new Dictionary<string, DefinitionGroup>();
             foreach (string line in File.ReadAllLines(SharedParametersFilename))
             {
@@ -33,9 +32,9 @@ namespace Autodesk.Revit.ApplicationServices
                     return i > 0 && i < fields.Length ? fields[i] : "";
                 }
                 if (fields[0] == "GROUP")
-                    file.Groups.Add(groupsById[Field("ID")] = new DefinitionGroup(Field("NAME")));
+                    file.Groups.Add(groupsById[Field("ID")] = new DefinitionGroup());
                 else if (fields[0] == "PARAM" && groupsById.TryGetValue(Field("GROUP"), out var group))
-                    group.Definitions.Add(new ExternalDefinition(Field("NAME"), Guid.Parse(Field("GUID")), Field("DATATYPE"), Field("DESCRIPTION")));
+                    group.Definitions.Add(new ExternalDefinition(Field("NAME")));
             }
             return file;
         }

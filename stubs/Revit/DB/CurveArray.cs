@@ -8,10 +8,7 @@ namespace Autodesk.Revit.DB
     {
         readonly List<Curve> _curves = new List<Curve>();
 
-        public int Size => _curves.Count;
-        public bool IsEmpty => _curves.Count == 0;
         public void Append(Curve curve) { _curves.Add(curve); }
-        public Curve get_Item(int index) => _curves[index];
         public IEnumerator<Curve> GetEnumerator() => _curves.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }

@@ -13,13 +13,9 @@ namespace Autodesk.Revit.DB
         public virtual string Name { get; set; } = "";
         public Category Category { get; set; }
         public ElementId GroupId { get; set; } = ElementId.InvalidElementId;
-        public ElementId LevelId { get; set; } = ElementId.InvalidElementId;
         public ElementId TypeId { get; set; } = ElementId.InvalidElementId;
-        public ElementId OwnerViewId { get; set; } = ElementId.InvalidElementId;
         public Location Location { get; set; }
         public ParameterSet Parameters { get; } = new ParameterSet();
-
-        public bool IsValidObject => Document != null && Document.GetElement(Id) == this;
 
         public ElementId GetTypeId() => TypeId;
 
@@ -27,42 +23,27 @@ namespace Autodesk.Revit.DB
 
         public Parameter LookupParameter(string name) => Parameters.FirstOrDefault(p => p.Definition.Name == name);
 
-        public IList<Parameter> GetParameters(string name) => Parameters.Where(p => p.Definition.Name == name).ToList();
-
         public Parameter get_Parameter(BuiltInParameter parameter) =>
             Parameters.FirstOrDefault(p => p.Definition is InternalDefinition d && d.BuiltInParameter == parameter && parameter != BuiltInParameter.INVALID);
 
         /// <summary>Stand-in only: adds a parameter to the element and returns it.</summary>
         public Parameter AddParameter(string name, StorageType storageType, object value = null, BuiltInParameter builtIn = BuiltInParameter.INVALID)
         {
-            var p = new Parameter(this, new InternalDefinition(name, builtIn), storageType);
+            var p = new Parameter(new InternalDefinition(name, builtIn), storageType);
             if (value != null) p.SetValue(value);
             Parameters.Add(p);
             return p;
         }
     }
 
-    public class ParameterSet : List<Parameter>
-    {
-        public int Size => Count;
-        public bool IsEmpty => Count == 0;
-    }
+    public class ParameterSet : List<Parameter> { }
 
-    public partial class ElementType : Element
-    {
-        public string FamilyName { get; set; } = "";
-    }
+    public partial class ElementType : Element { }
 
-    public partial class Family : Element { }
-
-    public partial class FamilySymbol : ElementType
-    {
-        public Family Family { get; set; }
-    }
+    public partial class FamilySymbol : ElementType { }
 
     public partial class FamilyInstance : Element
     {
-        public FamilySymbol Symbol { get; set; }
         public Element Host { get; set; }
     }
 
@@ -72,17 +53,12 @@ namespace Autodesk.Revit.DB
 
     public partial class Floor : HostObject { }
 
-    public partial class RoofBase : HostObject { }
-
-    public partial class Material : Element { }
-
     public partial class Location { }
 
     public partial class LocationPoint : Location
     {
-        public LocationPoint(XYZ point, double rotation = 0) { Point = point; Rotation = rotation; }
+        public LocationPoint(XYZ point) { Point = point; }
         public XYZ Point { get; set; }
-        public double Rotation { get; set; }
     }
 
     public partial class LocationCurve : Location

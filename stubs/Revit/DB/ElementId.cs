@@ -5,21 +5,17 @@ namespace Autodesk.Revit.DB
 {
     public class ElementId : IEquatable<ElementId>, IComparable<ElementId>
     {
-        public static ElementId InvalidElementId { get; } = new ElementId(-1L);
+        public static ElementId InvalidElementId { get; } = new ElementId(-1);
 
-        public ElementId(long id) { Value = id; }
-        public ElementId(int id) : this((long)id) { }
-        public ElementId(BuiltInCategory category) : this((long)(int)category) { }
-        public ElementId(BuiltInParameter parameter) : this((long)(int)parameter) { }
+        internal ElementId(int id) { IntegerValue = id; }
+        public ElementId(BuiltInCategory category) : this((int)category) { }
 
-        public long Value { get; }
-        public int IntegerValue => (int)Value;
+        public int IntegerValue { get; }
 
-        public bool Equals(ElementId other) => !(other is null) && other.Value == Value;
+        public bool Equals(ElementId other) => !(other is null) && other.IntegerValue == IntegerValue;
         public override bool Equals(object obj) => Equals(obj as ElementId);
-        public override int GetHashCode() => Value.GetHashCode();
-        public int CompareTo(ElementId other) => Value.CompareTo(other?.Value ?? long.MinValue);
-        public override string ToString() => Value.ToString();
+        public override int GetHashCode() => IntegerValue;
+        public int CompareTo(ElementId other) => IntegerValue.CompareTo(other?.IntegerValue ?? int.MinValue);
 
         public static bool operator ==(ElementId a, ElementId b) => a is null ? b is null : a.Equals(b);
         public static bool operator !=(ElementId a, ElementId b) => !(a == b);

@@ -5,7 +5,7 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB.ExtensibleStorage
 {
-    public enum AccessLevel { Public = 1, Vendor = 2, Application = 3 }
+    public enum AccessLevel { Public = 1 }
 
     public partial class Field
     {
@@ -26,7 +26,6 @@ namespace Autodesk.Revit.DB.ExtensibleStorage
         public string SchemaName { get; }
         public AccessLevel ReadAccessLevel { get; }
         public AccessLevel WriteAccessLevel { get; }
-        public IList<Field> ListFields() => _fields.ToList();
         public Field GetField(string name) => _fields.FirstOrDefault(f => f.FieldName == name);
     }
 

@@ -38,10 +38,7 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public abstract partial class Face : GeometryObject
-    {
-        public Reference Reference { get; } = new Reference();
-    }
+    public abstract partial class Face : GeometryObject { }
 
     public partial class PlanarFace : Face
     {

@@ -43,7 +43,6 @@ namespace Autodesk.Revit.DB
         public GroupSet(IEnumerable<Group> groups) { _groups = groups.ToList(); }
 
         public int Size => _groups.Count;
-        public bool IsEmpty => _groups.Count == 0;
         public IEnumerator<Group> GetEnumerator() => _groups.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }

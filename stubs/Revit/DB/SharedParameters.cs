@@ -1,6 +1,5 @@
 // Stand-in for the host's API (Autodesk.Revit.DB): shared-parameter definitions (DefinitionFile, groups, ExternalDefinition)
 // and the document's parameter bindings (BindingMap, InstanceBinding, TypeBinding, CategorySet).
-using System;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -8,54 +7,29 @@ namespace Autodesk.Revit.DB
 {
     public partial class DefinitionFile
     {
-        public DefinitionFile(string filename) { Filename = filename; }
-        public string Filename { get; }
-        public DefinitionGroups Groups { get; } = new DefinitionGroups();
-    }
-
-    public partial class DefinitionGroups : List<DefinitionGroup>
-    {
-        public DefinitionGroup get_Item(string name) => this.FirstOrDefault(g => g.Name == name);
+        public List<DefinitionGroup> Groups { get; } = new List<DefinitionGroup>();
     }
 
     public partial class DefinitionGroup
     {
-        public DefinitionGroup(string name) { Name = name; }
-        public string Name { get; }
-        public Definitions Definitions { get; } = new Definitions();
+        public List<Definition> Definitions { get; } = new List<Definition>();
     }
 
-    public partial class Definitions : List<Definition>
-    {
-        public Definition get_Item(string name) => this.FirstOrDefault(d => d.Name == name);
-    }
-
+    /// <summary>A shared parameter's definition, read from a shared-parameter file.</summary>
     public partial class ExternalDefinition : Definition
     {
-        public ExternalDefinition(string name, Guid guid, string dataType = "", string description = "") : base(name)
-        {
-            GUID = guid;
-            DataType = dataType;
-            Description = description;
-        }
-
-        public Guid GUID { get; }
-        /// <summary>Stand-in only: the file's DATATYPE text (e.g. LENGTH, TEXT).</summary>
-        public string DataType { get; }
-        public string Description { get; }
+        public ExternalDefinition(string name) : base(name) { }
     }
 
     public partial class CategorySet : IEnumerable<Category>
     {
         readonly List<Category> _categories = new List<Category>();
 
-        public int Size => _categories.Count;
         public bool IsEmpty => _categories.Count == 0;
-        public bool Contains(Category category) => _categories.Any(c => c.Id == category.Id);
 
         public bool Insert(Category category)
         {
-            if (Contains(category)) return false;
+            if (_categories.Any(c => c.Id == category.Id)) return false;
             _categories.Add(category);
             return true;
         }
@@ -69,7 +43,7 @@ namespace Autodesk.Revit.DB
     public abstract partial class ElementBinding : Binding
     {
         protected ElementBinding(CategorySet categories) { Categories = categories; }
-        public CategorySet Categories { get; set; }
+        public CategorySet Categories { get; }
     }
 
     public partial class InstanceBinding : ElementBinding
@@ -89,15 +63,10 @@ namespace Autodesk.Revit.DB
 
         int IndexOf(Definition key) => _entries.FindIndex(e => e.Key.Name == key.Name);
 
-        public int Size => _entries.Count;
-        public bool Contains(Definition key) => IndexOf(key) >= 0;
         public Binding get_Item(Definition key) => IndexOf(key) is int i && i >= 0 ? _entries[i].Item : null;
 
-        /// <summary>False when the parameter is bound already.</summary>
-        public bool Insert(Definition key, Binding item, ForgeTypeId groupTypeId = null) => !Contains(key) && ReInsert(key, item, groupTypeId);
-
         /// <summary>Binds the parameter, replacing its binding if it has one; a null group is "Other" (the empty id).</summary>
-        public bool ReInsert(Definition key, Binding item, ForgeTypeId groupTypeId = null)
+        public bool ReInsert(Definition key, Binding item, ForgeTypeId groupTypeId)
         {
             key.GroupTypeId = groupTypeId ?? new ForgeTypeId();
             int i = IndexOf(key);
@@ -119,6 +88,5 @@ namespace Autodesk.Revit.DB
         public Definition Key => _entries[_index].Key;
         public Binding Current => _entries[_index].Item;
         public bool MoveNext() => ++_index < _entries.Count;
-        public void Reset() { _index = -1; }
     }
 }

@@ -6,43 +6,35 @@ using System.Linq;
 
 namespace Autodesk.Revit.DB
 {
-    public enum TransactionStatus { Uninitialized, Started, RolledBack, Committed, Pending, Error, Proceed }
-
-    public partial class Transaction : IDisposable
+    public partial class Transaction
     {
         FailureHandlingOptions _options = new FailureHandlingOptions();
 
         public Transaction(Document document) { Document = document; }
-        public Transaction(Document document, string name) : this(document) { Name = name; }
 
-        public Document Document { get; }
+        Document Document { get; }
         public string Name { get; set; } = "";
-        TransactionStatus _status = TransactionStatus.Uninitialized;
+        bool _started;
 
         /// <summary>Stand-in only: how many times this transaction was committed.</summary>
         public int CommitCount { get; private set; }
 
-        public TransactionStatus GetStatus() => _status;
-        public bool HasStarted() => _status == TransactionStatus.Started;
-        public bool HasEnded() => _status == TransactionStatus.Committed || _status == TransactionStatus.RolledBack;
+        public bool HasStarted() => _started;
 
-        public TransactionStatus Start() => Start(Name);
-
-        public TransactionStatus Start(string name)
+        public void Start(string name)
         {
-            if (_status == TransactionStatus.Started) throw new InvalidOperationException("The transaction has already been started.");
+            if (_started) throw new InvalidOperationException("The transaction has already been started.");
             Name = name;
-            Document.OpenTransactions++;
-            return _status = TransactionStatus.Started;
+            _started = true;
         }
 
         public FailureHandlingOptions GetFailureHandlingOptions() => _options;
         public void SetFailureHandlingOptions(FailureHandlingOptions options) { _options = options; }
 
-        public TransactionStatus Commit()
+        public void Commit()
         {
-            if (_status != TransactionStatus.Started) throw new InvalidOperationException("The transaction has not been started.");
-            Document.OpenTransactions--;
+            if (!_started) throw new InvalidOperationException("The transaction has not been started.");
+            _started = false;
             var preprocessor = _options.GetFailuresPreprocessor();
             if (preprocessor != null && Document.PendingFailures.Count > 0)
             {
@@ -51,42 +43,22 @@ namespace Autodesk.Revit.DB
                 Document.PendingFailures.Clear();
                 Document.PendingFailures.AddRange(accessor.GetFailureMessages());
                 if (result == FailureProcessingResult.ProceedWithRollBack)
-                    return _status = TransactionStatus.RolledBack;
+                    return;
             }
             CommitCount++;
             _options = new FailureHandlingOptions(); // the host resets the options on commit
-            return _status = TransactionStatus.Committed;
-        }
-
-        public TransactionStatus RollBack()
-        {
-            if (_status == TransactionStatus.Started) Document.OpenTransactions--;
-            return _status = TransactionStatus.RolledBack;
-        }
-
-        public void Dispose()
-        {
-            if (_status == TransactionStatus.Started) RollBack();
         }
     }
 
-    public partial class TransactionGroup : IDisposable
+    public partial class TransactionGroup
     {
-        public TransactionGroup(Document document) { Document = document; }
-        public TransactionGroup(Document document, string name) : this(document) { Name = name; }
+        bool _started;
 
-        public Document Document { get; }
-        public string Name { get; set; } = "";
-        TransactionStatus _status = TransactionStatus.Uninitialized;
+        public TransactionGroup(Document document) { }
 
-        public TransactionStatus GetStatus() => _status;
-        public bool HasStarted() => _status == TransactionStatus.Started;
-        public TransactionStatus Start() => Start(Name);
-        public TransactionStatus Start(string name) { Name = name; return _status = TransactionStatus.Started; }
-        public TransactionStatus Assimilate() => _status = TransactionStatus.Committed;
-        public TransactionStatus Commit() => _status = TransactionStatus.Committed;
-        public TransactionStatus RollBack() => _status = TransactionStatus.RolledBack;
-        public void Dispose() { }
+        public bool HasStarted() => _started;
+        public void Start(string name) { _started = true; }
+        public void Assimilate() { _started = false; }
     }
 
     public partial class FailureHandlingOptions
@@ -105,11 +77,11 @@ namespace Autodesk.Revit.DB
         FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor);
     }
 
-    public enum FailureProcessingResult { Continue, ProceedWithCommit, WaitForUserInput, ProceedWithRollBack }
+    public enum FailureProcessingResult { Continue, ProceedWithRollBack }
 
-    public enum FailureSeverity { None, Warning, Error, DocumentCorruption }
+    public enum FailureSeverity { Warning }
 
-    public enum FailureResolutionType { Invalid, Default, CreateElements, DeleteElements, SkipElements, MoveElements, FixElements, DetachElements, QuitEditMode, UnlockConstraints, SetValue, SaveDocument, ShowElements, Others }
+    public enum FailureResolutionType { Default }
 
     public partial class FailureDefinitionId : IEquatable<FailureDefinitionId>
     {
@@ -137,18 +109,15 @@ namespace Autodesk.Revit.DB
         {
             Id = id;
             Severity = severity;
-            Description = description;
             AttemptedResolutions = attemptedResolutions.ToList();
         }
 
         FailureDefinitionId Id { get; }
         FailureSeverity Severity { get; }
-        string Description { get; }
         internal List<FailureResolutionType> AttemptedResolutions { get; }
 
         public FailureDefinitionId GetFailureDefinitionId() => Id;
         public FailureSeverity GetSeverity() => Severity;
-        public string GetDescriptionText() => Description;
     }
 
     public partial class FailuresAccessor
@@ -163,11 +132,8 @@ namespace Autodesk.Revit.DB
         }
 
         public IList<FailureMessageAccessor> GetFailureMessages() => _messages.ToList();
-        public IList<FailureMessageAccessor> GetFailureMessages(FailureSeverity severity) => _messages.Where(m => m.GetSeverity() == severity).ToList();
         public string GetTransactionName() => _transactionName;
         public IList<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor message) => message.AttemptedResolutions.ToList();
-        public FailureSeverity GetSeverity() => _messages.Count == 0 ? FailureSeverity.None : _messages.Max(m => m.GetSeverity());
-        public void DeleteWarning(FailureMessageAccessor message) { if (message.GetSeverity() == FailureSeverity.Warning) _messages.Remove(message); }
-        public void DeleteAllWarnings() => _messages.RemoveAll(m => m.GetSeverity() == FailureSeverity.Warning);
+        public void DeleteWarning(FailureMessageAccessor message) { _messages.Remove(message); }
     }
 }

@@ -6,12 +6,11 @@ using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.UI.Selection
 {
-    public enum ObjectType { Nothing = 0, Element = 1, PointOnElement = 2, Edge = 3, Face = 4, LinkedElement = 5, Subelement = 6 }
+    public enum ObjectType { Element = 1 }
 
     public interface ISelectionFilter
     {
         bool AllowElement(Element elem);
-        bool AllowReference(Reference reference, XYZ position);
     }
 
     public partial class Selection
@@ -28,7 +27,6 @@ namespace Autodesk.Revit.DB
 {
     public partial class Reference
     {
-        public Reference() { ElementId = ElementId.InvalidElementId; }
         public Reference(Element element) { ElementId = element.Id; }
 
         public ElementId ElementId { get; }

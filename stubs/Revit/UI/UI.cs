@@ -5,7 +5,7 @@ using Autodesk.Revit.DB;
 
 namespace Autodesk.Revit.UI
 {
-    public enum Result { Failed = -1, Succeeded = 0, Cancelled = 1 }
+    public enum Result { Succeeded = 0 }
 
     public partial class UIApplication
     {
@@ -28,17 +28,14 @@ namespace Autodesk.Revit.UI
         public Selection.Selection Selection { get; } = new Selection.Selection();
     }
 
-    public enum TaskDialogResult { None = 0, Ok = 1, Cancel = 2, Yes = 6, No = 7, Close = 8 }
-
     public partial class TaskDialog
     {
         /// <summary>Stand-in only: every (title, text) the project asked to show, oldest first.</summary>
         public static List<(string Title, string Text)> Shown { get; } = new List<(string, string)>();
 
-        public static TaskDialogResult Show(string title, string mainInstruction)
+        public static void Show(string title, string mainInstruction)
         {
             Shown.Add((title, mainInstruction));
-            return TaskDialogResult.Ok;
         }
     }
 }
