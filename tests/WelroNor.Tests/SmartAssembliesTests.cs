@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
+using Prism.Events;
 using WelroNor.CommonControls.UI.TreeConfiguration.Classes;
 using WelroNor.Revit.FramingExtensions4D.Forms;
 using WelroNor.Revit.FramingExtensions4D.Forms.FramingDimensioning.UI.ViewModels.TextNotes;
@@ -139,7 +140,7 @@ namespace WelroNor.Tests
         }
 
         [Fact]
-        public void A6_ConfigurationGroupItem()
+        public void A6_ConfigurationGroupItem_And_SmartDetailsEvents()
         {
             var none = ConfigurationGroupItem.GetNotAssignedItem();
             Assert.Equal(("-1", "labelNotAssigned"), (none.Id, none.Name));
@@ -148,6 +149,14 @@ namespace WelroNor.Tests
             Assert.True(new ConfigurationGroupItem("7", "Walls").Equals(new ConfigurationGroupItem("7", "Other")));
             Assert.False(new ConfigurationGroupItem("7", "Walls").Equals(new ConfigurationGroupItem("8", "Walls")));
             Assert.Equal(new ConfigurationGroupItem("7", "A").GetHashCode(), new ConfigurationGroupItem("7", "B").GetHashCode());
+
+            var aggregator = new EventAggregator();
+            var received = new List<string>();
+            aggregator.GetEvent<SmartDetailsConfgurationViewCurrentCategoryChangedEvent>().Subscribe(() => received.Add("category"));
+            aggregator.GetEvent<SmartDetailsConfigurationGroupChangedEvent>().Subscribe(() => received.Add("group"));
+            aggregator.GetEvent<SmartDetailsConfigurationGroupChangedEvent>().Publish();
+            aggregator.GetEvent<SmartDetailsConfgurationViewCurrentCategoryChangedEvent>().Publish();
+            Assert.Equal(new[] { "group", "category" }, received);
         }
 
         [Fact]
