@@ -1,4 +1,6 @@
-// Stand-in for InputSimulator (WindowsInput, WindowsInput.Native): sends no input.
+// Stand-in for InputSimulator (WindowsInput, WindowsInput.Native): sends nothing, records each key it is asked to press.
+using System.Collections.Generic;
+
 namespace WindowsInput.Native
 {
     public enum VirtualKeyCode
@@ -16,6 +18,9 @@ namespace WindowsInput
 
     public partial class KeyboardSimulator
     {
-        public void KeyPress(Native.VirtualKeyCode keyCode) { }
+        /// <summary>Every key pressed through any simulator, in order.</summary>
+        public static List<Native.VirtualKeyCode> Pressed { get; } = new List<Native.VirtualKeyCode>();
+
+        public void KeyPress(Native.VirtualKeyCode keyCode) => Pressed.Add(keyCode);
     }
 }
