@@ -1,5 +1,6 @@
 // Stand-in for the host's API (Autodesk.Revit.DB): points, vectors, lines, planes and transforms (lengths in feet).
 using System;
+using System.Globalization;
 
 namespace Autodesk.Revit.DB
 {
@@ -38,6 +39,9 @@ namespace Autodesk.Revit.DB
         public static XYZ operator -(XYZ a) => a.Negate();
         public static XYZ operator *(XYZ a, double f) => new XYZ(a.X * f, a.Y * f, a.Z * f);
         public static XYZ operator /(XYZ a, double f) => new XYZ(a.X / f, a.Y / f, a.Z / f);
+
+        /// <summary>The coordinate text (LineComparer hashes it).</summary>
+        public override string ToString() => string.Format(CultureInfo.InvariantCulture, "({0:F9}, {1:F9}, {2:F9})", X, Y, Z);
     }
 
     public abstract partial class Curve
