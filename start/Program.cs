@@ -1,12 +1,12 @@
 // The start program: does the host's part and no more. It opens a stand-in (metric) document, creates and activates
 // the tool through IFramingTool, runs a command's start-up, prints what was set up and ends the command.
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Ac.Revit.FramingIntegration;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using WelroNor.ElementUtils;
 using WelroNor.Revit.FramingExtensions4D.Classes.StartUp;
 using WelroNor.Utilities.AppDomainUtils;
 
@@ -43,14 +43,8 @@ foreach (string key in new[] { "SpecialFolderForUserSpecificFiles", "SpecialFold
     Console.WriteLine("  " + folder + (Directory.Exists(folder) ? "" : " (missing)"));
 }
 
-var bound = new List<(string Category, string Parameter)>();
-DefinitionBindingMapIterator it = doc.ParameterBindings.ForwardIterator();
-while (it.MoveNext())
-{
-    var binding = (ElementBinding)it.Current;
-    string kind = binding is TypeBinding ? "type" : "instance";
-    bound.AddRange(binding.Categories.Select(c => (c.Name, it.Key.Name + " (" + kind + ")")));
-}
+var bound = SharedParameterUtils.CollectExistingSharedParameterBindigs(doc).SelectMany(b => b.BindingType.Categories
+    .Select(c => (Category: c.Name, Parameter: b.Definition.Name + (b.BindingType is TypeBinding ? " (type)" : " (instance)"))));
 Console.WriteLine("Shared parameters bound per category:");
 foreach (var category in bound.GroupBy(b => b.Category).OrderBy(g => g.Key))
     Console.WriteLine("  " + category.Key + ": " + string.Join(", ", category.Select(b => b.Parameter)));

@@ -1,6 +1,6 @@
-using System;
 using System.IO;
 using Autodesk.Revit.DB;
+using WelroNor.Utilities.AppDomainUtils;
 
 namespace WelroNor.Revit.FramingExtensions4D
 {
@@ -19,7 +19,7 @@ namespace WelroNor.Revit.FramingExtensions4D
 
         private static string GetConfigPath(string folderName)
         {
-            string path = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "WelroNor", folderName, CONF_PREFIX);
+            string path = Path.Combine(ApplicationData.GetApplicationData(), folderName, CONF_PREFIX);
             Directory.CreateDirectory(path);
             return path;
         }

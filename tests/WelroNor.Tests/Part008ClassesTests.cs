@@ -166,7 +166,7 @@ namespace WelroNor.Tests
             var vm = HorizontalAdditonalNoggingVmFactory.CreateStandard(settings, frame, null, true, new Document(), FormShowReason.Edit, new Prism.Events.EventAggregator());
 
             Assert.Same(settings.NoggingSettings.Block, vm.Block);
-            Assert.Equal((StudType.KingStud, ConfigurationType.WoodLog, TypeOfNogging.Horizontal, false, true), (vm.StudType, vm.ConfigurationType, vm.TypeOfNogging, vm.IsOpeningNogging, vm.ExtendEndsEnabled));
+            Assert.Equal((StudType.KingStud, ConfigurationType.WoodLog, TypeOfNogging.Horizontal, false, true), (vm.StudsType, vm.ConfigurationType, vm.TypeOfNogging, vm.IsOpeningNogging, vm.ExtendEndsEnabled));
             Assert.Equal((FormShowReason.Edit, true, ConfigurationType.WoodLog), (vm.AdditionalElement.showReason, vm.AdditionalElement.IsForWood, vm.AdditionalElement.ConfigType));
             Assert.Same(settings, vm.AdditionalElement.Setting);
         }
@@ -199,7 +199,7 @@ namespace WelroNor.Tests
             var settings = new PlateSettings();
             Assert.Null(settings.GetFirstCommonTypeInfoBase());
             settings.Block = new CustomConnectionBase { Definition = new CustomConnectionDefinition { Items = new List<CustomConnectionItem> {
-                new CustomConnectionItem { TypeDefinition = new CustomConnectionTypeDefinition { FamilyName = "Stud", TypeName = "45x95" } },
+                new CustomConnectionItem { TypeDefinition = new CustomConnectionTypeDefinition { TypeName = "45x95" } },
                 new CustomConnectionItem { TypeDefinition = new CustomConnectionTypeDefinition { TypeName = "other" } } } } };
             Assert.Equal("45x95", settings.GetFirstCommonTypeInfoBase().TypeName);
         }

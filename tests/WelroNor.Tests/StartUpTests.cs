@@ -5,6 +5,7 @@ using Ac.ProgressBar;
 using Ac.Revit.FramingIntegration;
 using Autodesk.Revit.DB;
 using Autodesk.Revit.UI;
+using WelroNor.ElementUtils;
 using WelroNor.Revit.FramingExtensions4D;
 using WelroNor.Revit.FramingExtensions4D.Classes.StartUp;
 using WelroNor.Revit.FramingExtensions4D.Classes.Utils;
@@ -112,13 +113,9 @@ namespace WelroNor.Tests
             Assert.Same(options, tr.GetFailureHandlingOptions());
         }
 
-        static (ElementBinding Binding, Definition Key) Bound(Document doc, string name)
-        {
-            var it = doc.ParameterBindings.ForwardIterator();
-            while (it.MoveNext())
-                if (it.Key.Name == name) return ((ElementBinding)it.Current, it.Key);
-            return (null, null);
-        }
+        static (ElementBinding Binding, Definition Key) Bound(Document doc, string name) =>
+            SharedParameterUtils.CollectExistingSharedParameterBindigs(doc).Where(b => b.Definition.Name == name)
+                .Select(b => (b.BindingType, b.Definition)).FirstOrDefault();
 
         static string[] Categories(ElementBinding binding) => binding.Categories.Select(c => c.Name).OrderBy(n => n).ToArray();
 

@@ -1,15 +1,10 @@
-using System.Collections.Generic;
-
 namespace WelroNor.Revit.FramingExtensions4D.Classes.Cache
 {
-    /// <summary>Holds keyed caches; Clear empties them all.</summary>
+    /// <summary>Holds the keyed caches; Clear empties them all (nothing in this tree fills one yet).</summary>
     public class CacheManager
     {
-        private readonly Dictionary<string, object> _caches = new Dictionary<string, object>();
-
         public void Clear()
         {
-            _caches.Clear();
         }
     }
 }

@@ -46,9 +46,6 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Utils
             }
         }
 
-        /// <summary>
-        /// A parameter bound already keeps its categories and gets the new ones added.
-        /// </summary>
         private static void BindParameter(Document doc, Definition definition, List<Category> forCategories,
             ForgeTypeId parameterGroup, bool asType)
         {
@@ -64,14 +61,6 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Utils
             if (categories.IsEmpty)
             {
                 return;
-            }
-
-            if (doc.ParameterBindings.get_Item(definition) is ElementBinding existing)
-            {
-                foreach (Category category in existing.Categories)
-                {
-                    categories.Insert(category);
-                }
             }
 
             ElementBinding binding = asType ? new TypeBinding(categories) : new InstanceBinding(categories);

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Autodesk.Revit.DB;
+using WelroNor.ElementUtils;
 using WelroNor.Revit.FramingExtensions4D.Classes.Framing.FramingServices;
 
 namespace WelroNor.Revit.FramingExtensions4D.Classes.DataClasses.Opening
@@ -10,10 +11,9 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.DataClasses.Opening
         /// <summary>The windows hosted by the frame host, and its doors when includeDoors.</summary>
         public static IEnumerable<Element> GetFrameHostOpenings(FramingHost frameHost, bool includeDoors)
         {
-            return new FilteredElementCollector(frameHost.ParentHost.Document).OfClass(typeof(FamilyInstance))
-                .Where(x => (x as FamilyInstance).Host?.Id == frameHost.ParentHost.Id
-                    && (x.Category?.BuiltInCategory == BuiltInCategory.OST_Windows
-                        || includeDoors && x.Category?.BuiltInCategory == BuiltInCategory.OST_Doors)).ToList();
+            return CollectorUtils.GetAllDependantElements(frameHost.ParentHost)
+                .Where(x => x.Category?.BuiltInCategory == BuiltInCategory.OST_Windows
+                    || includeDoors && x.Category?.BuiltInCategory == BuiltInCategory.OST_Doors).ToList();
         }
     }
 }

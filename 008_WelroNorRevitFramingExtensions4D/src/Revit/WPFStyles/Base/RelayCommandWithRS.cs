@@ -11,7 +11,7 @@ namespace WelroNor.Revit.WPFStyles.Base
 
         public RelayCommandWithRS(Action<object> execute, Predicate<object> canExecute = null)
         {
-            _execute = execute ?? throw new ArgumentNullException(nameof(execute));
+            _execute = execute;
             _canExecute = canExecute;
         }
 

@@ -14,8 +14,8 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Analysis.Frame.Groups
         /// <summary>The framing elements of the frame: structural framing hosted by the frame's host.</summary>
         public static IEnumerable<Element> GetElementsFromFrame(WallAndFrames frame, Document doc)
         {
-            return new FilteredElementCollector(doc).OfCategory(BuiltInCategory.OST_StructuralFraming)
-                .Where(x => (x as FamilyInstance)?.Host?.Id == frame.FrameHost.ParentHost.Id).ToList();
+            return CollectorUtils.GetAllDependantElements(frame.FrameHost.ParentHost)
+                .Where(x => x.Category?.BuiltInCategory == BuiltInCategory.OST_StructuralFraming).ToList();
         }
 
         public static void ShowThisGroupIsMirroredMessage()

@@ -3,6 +3,6 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Analysis.Frame.ProfileCompa
     public class FrameHostComaringOptions
     {
         /// <summary>Largest distance (feet) at which two profile points count as one.</summary>
-        public double Tolerance { get; set; } = 1e-6;
+        public double Tolerance { get; } = 1e-6;
     }
 }

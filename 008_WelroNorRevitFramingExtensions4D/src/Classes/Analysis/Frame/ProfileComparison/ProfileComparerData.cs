@@ -12,7 +12,6 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Analysis.Frame.ProfileCompa
     {
         public ProfileComparerData(FramingHost frameHost)
         {
-            FrameHost = frameHost;
             Curve curve = (frameHost.ParentHost.Location as LocationCurve)?.Curve;
             if (curve != null && curve.IsBound)
             {
@@ -27,7 +26,6 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Analysis.Frame.ProfileCompa
             }
         }
 
-        public FramingHost FrameHost { get; }
         public double Length { get; }
         public List<XYZ> ProfilePoints { get; } = new List<XYZ>();
     }

@@ -13,16 +13,12 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.V
             ConfigurationType configType, TotalFrame frame)
         {
             Setting = setting;
-            TypesFilter = typesFilter;
             IsForWood = isForWood;
             ConfigType = configType;
-            Frame = frame;
         }
 
         public AdditionalElementCreateData Setting { get; }
-        public TypesFilter TypesFilter { get; }
         public bool IsForWood { get; }
         public ConfigurationType ConfigType { get; }
-        public TotalFrame Frame { get; }
     }
 }

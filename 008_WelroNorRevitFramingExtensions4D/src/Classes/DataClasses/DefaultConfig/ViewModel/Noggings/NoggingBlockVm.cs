@@ -17,31 +17,24 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.DataClasses.DefaultConfig.V
         {
             Block = block;
             ExtendEndsEnabled = extendEndsEnabled;
-            StudType = studType;
+            StudsType = studType;
             ConfigurationType = configurationType;
             IsOpeningNogging = isOpeningNogging;
-            TypesFilter = typesFilter;
-            Document = doc;
             TypeOfNogging = typeOfNogging;
-            EventAggregator = eventAggregator;
             AdditionalElement = additionalElement;
         }
 
         public NoggingBlock Block { get; }
         public bool ExtendEndsEnabled { get; }
-        public StudType StudType { get; }
         public ConfigurationType ConfigurationType { get; }
         public bool IsOpeningNogging { get; }
-        public TypesFilter TypesFilter { get; }
-        public Document Document { get; }
         public TypeOfNogging TypeOfNogging { get; }
-        public IEventAggregator EventAggregator { get; }
         public HorAdditionalElementVM AdditionalElement { get; }
 
         public string TAG { get; set; }
         public string DisplayName { get; set; }
         public string GroupName { get; set; }
-        public StudType StudsType => StudType;
+        public StudType StudsType { get; }
         /// <summary>Number of the block among its siblings, shown after its caption.</summary>
         public int Index { get; set; }
 

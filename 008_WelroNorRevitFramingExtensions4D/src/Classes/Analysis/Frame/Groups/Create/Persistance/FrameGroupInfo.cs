@@ -10,6 +10,6 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Analysis.Frame.Groups.Creat
             MainGroupUniqueId = mainGroup.UniqueId;
         }
 
-        public string MainGroupUniqueId { get; set; }
+        public string MainGroupUniqueId { get; }
     }
 }
