@@ -12,7 +12,7 @@ namespace WelroNor.ElementUtils
             var it = doc.ParameterBindings.ForwardIterator();
             while (it.MoveNext())
                 if (it.Key is ExternalDefinition && it.Current is ElementBinding binding)
-                    bindings.Add(new SharedParameterBinding(binding));
+                    bindings.Add(new SharedParameterBinding(it.Key, binding));
             return bindings;
         }
     }
