@@ -66,8 +66,9 @@ namespace WelroNor.Tests
             Assert.Same(src.Nogging2, dst.Nogging2);
             Assert.Same(src.DetailsOnStud, dst.DetailsOnStud);
 
-            var tabs = new ObservableCollectionEx<NameIRuleParameterProviderExtended>(
-                new[] { "Bridging", "Bridging2", "VerHoleElements", "Bridging" }.Select(tag => new NameIRuleParameterProviderExtended { TAG = tag }));
+            var tabs = new ObservableCollectionEx<NameIRuleParameterProviderExtended>();
+            foreach (var tag in new[] { "Bridging", "Bridging2", "VerHoleElements", "Bridging" })
+                tabs.Add(new NameIRuleParameterProviderExtended { TAG = tag });
             dst.SetTo(tabs);
             Assert.Equal(new[] { "Batten|True", "Flooring|False", "|False", "|True" }, tabs.Select(t => t.Name + "|" + t.IsVisible));
             Assert.EndsWith(@"Floor_Batten\Noging.png", tabs[0].ImageResourceName);

@@ -63,7 +63,6 @@ namespace Autodesk.Revit.DB
 
         int IndexOf(Definition key) => _entries.FindIndex(e => e.Key.Name == key.Name);
 
-        public Binding get_Item(Definition key) => IndexOf(key) is int i && i >= 0 ? _entries[i].Item : null;
 
         /// <summary>Binds the parameter, replacing its binding if it has one; a null group is "Other" (the empty id).</summary>
         public bool ReInsert(Definition key, Binding item, ForgeTypeId groupTypeId)

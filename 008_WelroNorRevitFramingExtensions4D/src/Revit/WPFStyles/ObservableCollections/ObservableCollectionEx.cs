@@ -10,16 +10,6 @@ namespace WelroNor.Revit.WPFStyles.ObservableCollections
     {
         public event PropertyChangedEventHandler ItemPropertyChanged;
 
-        public ObservableCollectionEx()
-        {
-        }
-
-        public ObservableCollectionEx(IEnumerable<T> items) : base(items)
-        {
-            foreach (var item in this)
-                Subscribe(item);
-        }
-
         protected override void InsertItem(int index, T item)
         {
             base.InsertItem(index, item);

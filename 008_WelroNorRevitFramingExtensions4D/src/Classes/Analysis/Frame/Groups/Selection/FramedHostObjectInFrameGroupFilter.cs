@@ -16,10 +16,5 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Analysis.Frame.Groups.Selec
                 && GLOBAL_STATE.GetFrameHostFromElements(new List<Element> { host }).Any()
                 && FrameGroupUtils.GetElementsFromFrame(WallAndFrames.Get(host), host.Document).Any();
         }
-
-        public bool AllowReference(Reference reference, XYZ position)
-        {
-            return false;
-        }
     }
 }
