@@ -1,7 +1,8 @@
 using System.Xml.Serialization;
 using Ac.Mui;
-using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
+using WelroNor.Revit.FramingExtensions4D.Forms.SmartDetails.View;
 using WelroNor.Utilities;
+using Prism.Mvvm;
 
 namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 {

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using WelroNor.Repository.Common;
-using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
+using WelroNor.Revit.FramingExtensions4D.Forms.SmartDetails.View;
 
 namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
 {

@@ -1,10 +1,12 @@
+using WelroNor.CommonControls.Controls;
 using System.Windows;
 using System.Windows.Controls;
+using WelroNor.Revit.FramingExtensions4D.Forms.SmartDetails.View;
 using WelroNor.Repository;
 using System.ComponentModel;
 using Autodesk.Revit.DB;
 
-namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.View
+namespace WelroNor.Revit.FramingExtensions4D.Forms.SmartDetails.View
 {
     /// <summary>
     /// Caption for one group; all three values stay at their empty-string defaults after loading

@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Xml.Serialization;
-using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
+using WelroNor.Revit.FramingExtensions4D.Forms.SmartDetails.View;
 using WelroNor.Utilities;
 
 namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.SheetingDimensions

@@ -4,6 +4,7 @@ using System.Windows.Input;
 using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.Model;
 using WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.View;
 using WelroNor.Revit.WPFStyles.Base;
+using Prism.Commands;
 using System.Xml.Serialization;
 using WelroNor.Common.UI;
 using WelroNor.Utilities;

@@ -154,7 +154,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs
             {
                 if (param != null)
                 {
-                    WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.View.UiGroupCaption vmCandidate = param as WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.View.UiGroupCaption;
+                    WelroNor.Revit.FramingExtensions4D.Forms.SmartDetails.View.UiGroupCaption vmCandidate = param as WelroNor.Revit.FramingExtensions4D.Forms.SmartDetails.View.UiGroupCaption;
                     if (vmCandidate != null)
                     {
                         if (!string.IsNullOrWhiteSpace(vmCandidate.DisplayImage))
