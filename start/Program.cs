@@ -10,6 +10,8 @@ using WelroNor.ElementUtils;
 using WelroNor.Revit.FramingExtensions4D.Classes.StartUp;
 using WelroNor.Utilities.AppDomainUtils;
 
+// The host's platform always has a user application-data folder; on a fresh Linux account it may not exist yet.
+Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData, Environment.SpecialFolderOption.Create);
 var doc = new Document { DisplayUnitSystem = DisplayUnit.METRIC };
 var uiDoc = new UIDocument(doc);
 
