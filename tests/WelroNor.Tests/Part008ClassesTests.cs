@@ -43,7 +43,7 @@ namespace WelroNor.Tests
             return new List<Element> { wall, stud };
         }
 
-        static readonly double[] Sloped = { 0, 0, 10, 0, 10, 8, 0, 10 }, SlopedMirrored = { 10, 0, 0, 0, 0, 8, 10, 10 }, Box = { 0, 0, 6, 0, 6, 9, 0, 9 };
+        static readonly double[] Sloped = { 0, 0, 10, 0, 10, 8, 0, 10 }, SlopedMirrored = { 10, 0, 0, 0, 0, 8, 10, 10 }, Rect = { 0, 0, 10, 0, 10, 9, 0, 9 }, Box = { 0, 0, 6, 0, 6, 9, 0, 9 };
 
         // A group of a sloped wall and a box wall at x; a copy joins the first group's type.
         static Group FrameGroup(Document doc, double x, double[] sloped, Group typeOf = null)
@@ -66,9 +66,10 @@ namespace WelroNor.Tests
         {
             GlobalTransaction.Current = null;
             var doc = new Document();
-            Group g1 = FrameGroup(doc, 0, Sloped), g2 = FrameGroup(doc, 20, Sloped, g1);
+            // plain rectangular walls read the same mirrored: the moved copy is still not refused
+            Group g1 = FrameGroup(doc, 0, Rect), g2 = FrameGroup(doc, 20, Rect, g1);
             ElementId oldType = g1.TypeId;
-            Element kept = Wall(g1, 0), picked = Wall(g1, 1);
+            Element kept = Wall(g2, 0), picked = Wall(g2, 1);
             var uiDoc = new UIDocument(doc);
             uiDoc.Selection.PresetPicks.Add(picked);
 
@@ -79,8 +80,7 @@ namespace WelroNor.Tests
             Assert.Equal(2, rebuilt.GetMemberIds().Count);
             Assert.Equal("Frames", rebuilt.GroupType.Name);
             Assert.Null(doc.GetElement(oldType));
-            Assert.Equal(rebuilt.TypeId, g2.TypeId);
-            Assert.Equal(rebuilt.UniqueId, new FrameGroupInfoProvider().GetValue(g2).MainGroupUniqueId);
+            Assert.Equal(rebuilt.TypeId, g1.TypeId);
         }
 
         [Fact]

@@ -28,7 +28,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Analysis.Frame.Groups.Group
                     Group originalGroup = FrameGroupUtils.GetOriginalGroup(currentGroup);
                     if (originalGroup != null && originalGroup.Id != currentGroup.Id)
                     {
-                        return GetMirroredGroups(currentGroup).Any(x => x.Id == currentGroup.Id);
+                        return GetMirroredGroups(currentGroup).Any(x => x.Id == currentGroup.Id) && !GetNonMirroredGroups(currentGroup).Any(x => x.Id == currentGroup.Id);
                     }
                 }
             }
