@@ -64,23 +64,32 @@ namespace WelroNor.Tests
         [Fact]
         public void F1_RemoveFromGroup_TakesPickedWallOutAndRetypesCopies()
         {
-            GlobalTransaction.Current = null;
-            var doc = new Document();
-            // plain rectangular walls read the same mirrored: the moved copy is still not refused
-            Group g1 = FrameGroup(doc, 0, Rect), g2 = FrameGroup(doc, 20, Rect, g1);
-            ElementId oldType = g1.TypeId;
-            Element kept = Wall(g2, 0), picked = Wall(g2, 1);
-            var uiDoc = new UIDocument(doc);
-            uiDoc.Selection.PresetPicks.Add(picked);
+            // picked in the original group, then in a moved copy: plain rectangular walls read the same
+            // mirrored, and the copy is still not refused
+            foreach (bool inCopy in new[] { false, true })
+            {
+                GlobalTransaction.Current = null;
+                var doc = new Document();
+                Group g1 = FrameGroup(doc, 0, Rect), g2 = FrameGroup(doc, 20, Rect, g1);
+                Group source = inCopy ? g2 : g1, other = inCopy ? g1 : g2;
+                ElementId oldType = g1.TypeId;
+                Element kept = Wall(source, 0), picked = Wall(source, 1);
+                var uiDoc = new UIDocument(doc);
+                uiDoc.Selection.PresetPicks.Add(picked);
 
-            Assert.Equal(Result.Succeeded, new RemoveFromGroup(uiDoc, "t").Prompt());
+                Assert.Equal(Result.Succeeded, new RemoveFromGroup(uiDoc, "t").Prompt());
 
-            Group rebuilt = kept.GetGroup();
-            Assert.Equal(ElementId.InvalidElementId, picked.GroupId);
-            Assert.Equal(2, rebuilt.GetMemberIds().Count);
-            Assert.Equal("Frames", rebuilt.GroupType.Name);
-            Assert.Null(doc.GetElement(oldType));
-            Assert.Equal(rebuilt.TypeId, g1.TypeId);
+                Group rebuilt = kept.GetGroup();
+                Assert.Equal(ElementId.InvalidElementId, picked.GroupId);
+                Assert.Equal(2, rebuilt.GetMemberIds().Count);
+                Assert.Equal("Frames", rebuilt.GroupType.Name);
+                Assert.Null(doc.GetElement(oldType));
+                Assert.Equal(rebuilt.TypeId, other.TypeId);
+                if (!inCopy)
+                {
+                    Assert.Equal(rebuilt.UniqueId, new FrameGroupInfoProvider().GetValue(g2).MainGroupUniqueId);
+                }
+            }
         }
 
         [Fact]
