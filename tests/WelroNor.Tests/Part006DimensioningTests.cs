@@ -9,6 +9,7 @@ using WelroNor.Common.Model;
 using WelroNor.Common.ValueProviders.Interfaces;
 using WelroNor.Revit.FramingDimensioning.BusinessLogic.Comparers.Equality;
 using WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories;
+using WelroNor.Revit.FramingDimensioning.BusinessLogic.Model.DTOs;
 using WelroNor.Revit.FramingDimensioning.BusinessLogic.Model.Measure;
 using WelroNor.Revit.FramingDimensioning.BusinessLogic.Model.Rule;
 using WelroNor.Revit.FramingDimensioning.BusinessLogic.Model.Rule.Enumerations;
@@ -108,6 +109,24 @@ namespace WelroNor.Tests
                 new Fixed<View>(view), new SmartDimensionsAvailableParametersProvider(doc, new SharedParams())).Create(elements);
 
             Assert.Equal(expected, string.Concat(Assert.Single(result.MeasurementInfos).Elements.Select(m => m.Element.Instance.Name)));
+        }
+
+        [Fact]
+        public void D1_Create_MeasuresLinkedElementWithHostIdApart_NoRulesNoInfos()
+        {
+            Document doc = new Document(), linkDoc = new Document();
+            var hostStud = Member(doc, XYZ.Zero, new XYZ(0, 0, 8), new XYZ(-0.1, -0.2, 0), new XYZ(0.1, 0.2, 8));
+            var linkedStud = Member(linkDoc, new XYZ(2, 0, 0), new XYZ(2, 0, 8), new XYZ(1.9, -0.2, 0), new XYZ(2.1, 0.2, 8));
+            Assert.Equal(hostStud.Id.IntegerValue, linkedStud.Id.IntegerValue);
+            var elements = new[] { new ElementOrLinkedElement(hostStud), new ElementOrLinkedElement(linkedStud, doc.Add(new RevitLinkInstance())) };
+            var rule = new MeasureRule { Category = (int)BuiltInCategory.OST_StructuralFraming };
+            rule.MeasureDetails.Add(new ViewMeasurementDetails { ViewType = ElementViewType.Vertical, Measure = true });
+            var view = new View { RightDirection = XYZ.BasisX, UpDirection = XYZ.BasisZ, ViewDirection = -XYZ.BasisY };
+            SystemMeasurementInfo Create(MeasureConfiguration config) => new SystemMeasurementInfoFactoryByConfiguration(config, new Fixed<Document>(doc),
+                new Fixed<View>(view), new SmartDimensionsAvailableParametersProvider(doc, new SharedParams())).Create(elements);
+
+            Assert.Equal(new[] { hostStud, linkedStud }, Assert.Single(Create(new MeasureConfiguration { Rules = { rule } }).MeasurementInfos).Elements.Select(m => m.Element.Instance));
+            Assert.Empty(Create(new MeasureConfiguration()).MeasurementInfos);
         }
 
         [Fact]

@@ -93,12 +93,11 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories
 
         public SystemMeasurementInfo Create(IEnumerable<ElementOrLinkedElement> helper)
         {
-            // A fresh cache is created per call and keyed by element id, so repeated rules reuse
-            // one measure per element within this run only; ids from different linked documents
-            // can collide.
+            // A fresh cache is created per call and keyed by link instance and element id, so repeated
+            // rules reuse one measure per element within this run only.
             return CreateSystemMeasureInfosByConfig(_configuration, helper,
                 new CachedFactory<ElementWithFaceMeasure, ElementMeasureFactoryHelper>(
-                    new ElementMeasureFactory(), h => h.Instance.Id.IntegerValue));
+                    new ElementMeasureFactory(), h => (h.Element.LinkedInstance?.Id.IntegerValue, h.Instance.Id.IntegerValue)));
         }
 
         private SystemMeasurementInfo CreateSystemMeasureInfosByConfig(MeasureConfiguration measureConfiguration, 
@@ -173,7 +172,7 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories
                     null, null, 
                 measureConfiguration.Settings.TotalMeasureDetails.VerticalTextNote,
                 measureConfiguration.Settings.TotalMeasureDetails.HorizontalTextNote,
-                measureRules.FirstOrDefault().GeneralTextNoteSettings,
+                measureRules.FirstOrDefault()?.GeneralTextNoteSettings,
                 measureConfiguration.Settings.TotalMeasureDetails.VerticalTotalDimensionSide,
                 measureConfiguration.Settings.TotalMeasureDetails.HorizontalTotalDimensionSide);
         }

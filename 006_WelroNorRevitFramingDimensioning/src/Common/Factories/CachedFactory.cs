@@ -7,10 +7,10 @@ namespace WelroNor.Revit.FramingDimensioning.Common.Factories
     public class CachedFactory<TResult, TInput> : IFactory<TResult, TInput>
     {
         readonly IFactory<TResult, TInput> _factory;
-        readonly Func<TInput, int> _key;
-        readonly Dictionary<int, TResult> _cache = new Dictionary<int, TResult>();
+        readonly Func<TInput, object> _key;
+        readonly Dictionary<object, TResult> _cache = new Dictionary<object, TResult>();
 
-        public CachedFactory(IFactory<TResult, TInput> factory, Func<TInput, int> key)
+        public CachedFactory(IFactory<TResult, TInput> factory, Func<TInput, object> key)
         {
             _factory = factory;
             _key = key;
