@@ -53,7 +53,7 @@ namespace WelroNor.Tests
             if (typeOf != null)
             {
                 doc.Delete(group.TypeId);
-                group.ChangeTypeId(typeOf.TypeId);
+                ElementInfoUtils.ChangeTypeId(ref group, typeOf.TypeId);
             }
             else group.GroupType.Name = "Frames";
             return group;
@@ -73,7 +73,7 @@ namespace WelroNor.Tests
                 Group g1 = FrameGroup(doc, 0, Rect), g2 = FrameGroup(doc, 20, Rect, g1);
                 Group source = inCopy ? g2 : g1, other = inCopy ? g1 : g2;
                 ElementId oldType = g1.TypeId;
-                Element kept = Wall(source, 0), picked = Wall(source, 1);
+                Element kept = Wall(source, 0), picked = Wall(source, 1), otherWall = Wall(other, 0);
                 var uiDoc = new UIDocument(doc);
                 uiDoc.Selection.PresetPicks.Add(picked);
 
@@ -84,10 +84,10 @@ namespace WelroNor.Tests
                 Assert.Equal(2, rebuilt.GetMemberIds().Count);
                 Assert.Equal("Frames", rebuilt.GroupType.Name);
                 Assert.Null(doc.GetElement(oldType));
-                Assert.Equal(rebuilt.TypeId, other.TypeId);
+                Assert.Equal(rebuilt.TypeId, otherWall.GetGroup().TypeId);
                 if (!inCopy)
                 {
-                    Assert.Equal(rebuilt.UniqueId, new FrameGroupInfoProvider().GetValue(g2).MainGroupUniqueId);
+                    Assert.Equal(rebuilt.UniqueId, new FrameGroupInfoProvider().GetValue(otherWall.GetGroup()).MainGroupUniqueId);
                 }
             }
         }
@@ -118,7 +118,7 @@ namespace WelroNor.Tests
             new FrameGroupInfoProvider().SetValue(g2, info);
             XYZ g1Origin = ((LocationPoint)g1.Location).Point, g2Origin = ((LocationPoint)g2.Location).Point;
             var state = new GroupState(g2);
-            Element member = Wall(g2, 0);
+            Element member = Wall(g2, 0), copyMember = Wall(g1, 0);
             g2.UngroupMembers();
             var extra = doc.Add(new FamilyInstance { Location = new LocationPoint(new XYZ(40, 0, 0)) });
 
@@ -128,9 +128,9 @@ namespace WelroNor.Tests
             Assert.Equal(5, rebuilt.GetMemberIds().Count);
             Assert.Same(info, new FrameGroupInfoProvider().GetValue(rebuilt));
             Assert.Equal("Frames", rebuilt.GroupType.Name);
-            Assert.Equal(rebuilt.TypeId, g1.TypeId);
+            Assert.Equal(rebuilt.TypeId, copyMember.GetGroup().TypeId);
             XYZ delta = ((LocationPoint)rebuilt.Location).Point - g2Origin;
-            Assert.True(((LocationPoint)g1.Location).Point.IsAlmostEqualTo(g1Origin + delta));
+            Assert.True(((LocationPoint)copyMember.GetGroup().Location).Point.IsAlmostEqualTo(g1Origin + delta));
         }
 
         [Fact]
@@ -138,8 +138,12 @@ namespace WelroNor.Tests
         {
             var doc = new Document();
             Group g1 = FrameGroup(doc, 0, Sloped), mirrored = FrameGroup(doc, 20, SlopedMirrored, g1), plain = FrameGroup(doc, 40, Sloped, g1);
+            // its first host matches no original host; its box wall, like plain's, reads the same mirrored
+            Group odd = FrameGroup(doc, 60, Rect, g1);
 
             Assert.Equal(new[] { mirrored.Id }, UnmirroredFinder.GetMirroredGroups(g1).Select(g => g.Id));
+            Assert.Equal(new[] { mirrored.Id, plain.Id, odd.Id }, UnmirroredFinder.GetMirroredGroups(g1, true).Select(g => g.Id));
+            Assert.True(UnmirroredFinder.GetMirroredGroups(g1, g1));
             Assert.Equal(new[] { plain.Id }, UnmirroredFinder.GetNonMirroredGroups(g1).Select(g => g.Id));
             var finder = new UnmirroredFinder();
             FramingHost unused;

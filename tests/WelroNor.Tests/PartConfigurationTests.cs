@@ -50,6 +50,8 @@ namespace WelroNor.Tests
 
             Tool(TOOL_FRAME_HOST_TYPE.FLOOR, StructuralMaterialType.Wood, openAll: true);
             Assert.All(new PartOrSheathingConfigurationTreeWindowVM<SheathingConfigurationVM>(new SheathingConfigurationVM()).TreeNodes, n => Assert.True(n.IsVisible));
+            var byDefault = new PartOrSheathingConfigurationTreeWindowVM<PartConfigurationVM>();
+            Assert.Same(byDefault.SAS.SheatingDimensionSettings, byDefault.TreeNodes[0].TabsProvider[0].Data);
         }
 
         [Theory]

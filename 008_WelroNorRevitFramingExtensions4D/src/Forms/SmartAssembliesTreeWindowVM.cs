@@ -91,12 +91,10 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms
             }
             catch { }
 
-            // These two lines hook the main-element visibility object's own handler, not this
-            // window's SettingsChangeed. Visibility changes of the main element therefore do not
-            // refresh tab images from here. Subscribing the same delegate twice makes it run twice
-            // per change.
+            // The main-element visibility object's own handler and this window's SettingsChangeed
+            // both hear its changes.
             _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
-            _sas.VisibilityMainElement.PropertyChanged += _sas.VisibilityMainElement.SettingsChangeed;
+            _sas.VisibilityMainElement.PropertyChanged += SettingsChangeed;
             _sas.VisibilitySteelDetails.PropertyChanged += SettingsChangeed;
             _sas.VisibilityConcreteDetails.PropertyChanged += SettingsChangeed;
             _sas.MainElementSplitOnEquality.PropertyChanged += SettingsChangeed;

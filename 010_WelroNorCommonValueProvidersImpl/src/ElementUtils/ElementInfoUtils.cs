@@ -6,7 +6,7 @@ namespace WelroNor.ElementUtils
     {
         public static void ChangeTypeId<T>(ref T element, ElementId typeId) where T : Element
         {
-            element.ChangeTypeId(typeId);
+            element = (T)element.Document.GetElement(element.ChangeTypeId(typeId));
         }
     }
 }

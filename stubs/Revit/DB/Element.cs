@@ -19,7 +19,8 @@ namespace Autodesk.Revit.DB
 
         public ElementId GetTypeId() => TypeId;
 
-        public virtual void ChangeTypeId(ElementId typeId) { TypeId = typeId; }
+        /// <summary>The id of the element that now has the type: its own, unless a new one took its place.</summary>
+        public virtual ElementId ChangeTypeId(ElementId typeId) { TypeId = typeId; return Id; }
 
         public Parameter LookupParameter(string name) => Parameters.FirstOrDefault(p => p.Definition.Name == name);
 

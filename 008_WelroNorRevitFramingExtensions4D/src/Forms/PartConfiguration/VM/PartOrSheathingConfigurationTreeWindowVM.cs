@@ -30,9 +30,8 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
         public PartOrSheathingConfigurationTreeWindowVM(T sas = null)
         {
             // The constructor argument replaces the default instance made by the field
-            // initializer. Called with no argument, _sas becomes null: no handler is attached,
-            // neither Init method builds a page, and the tree stays empty.
-            _sas = sas;
+            // initializer; called with no argument, the default instance is kept.
+            _sas = sas ?? _sas;
             // Subscribing before InitTabs means a change raised while the pages are being built
             // also triggers a refresh. The handler itself copes with the tree still being empty at
             // that point.

@@ -26,9 +26,8 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.SmartDetails.Model.Configurat
 
         public bool IsValidConfigurationGroup()
         {
-            // Matches by name, not Id, so a real group named like the localized placeholder label
-            // also counts as not assigned.
-            return !IsEqualTo(GetNotAssignedItem());
+            // Matches the placeholder by Id, whatever the language or a group's name.
+            return !Equals(GetNotAssignedItem());
         }
 
         public override bool Equals(object obj)

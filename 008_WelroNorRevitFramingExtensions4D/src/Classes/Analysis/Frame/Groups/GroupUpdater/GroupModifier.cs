@@ -89,6 +89,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Analysis.Frame.Groups.Group
                     ProgressUtilities.SetStatus("Fixing Groups");
 
                     GroupChangeTypeOriginSynch g = new GroupChangeTypeOriginSynch(_groupState);
+                    List<Group> retypedGroups = new List<Group>();
 
                     foreach (Group group in _groupState.SameGroupTypeGroups)
                     {
@@ -96,10 +97,12 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Analysis.Frame.Groups.Group
 
                         var tempGroup = group;
                         // Changing the type can replace the group instance, which is why a copy is
-                        // passed by ref instead of the loop variable.
+                        // passed by ref instead of the loop variable, and the instance it now holds is
+                        // the one moved and kept for the second pass.
                         ElementInfoUtils.ChangeTypeId(ref tempGroup, newGroup.GroupType.Id);
 
-                        g.ApplyDelta(@group);
+                        g.ApplyDelta(tempGroup);
+                        retypedGroups.Add(tempGroup);
                     }
 
                     // The old type is deleted only once no instance still uses it; if any copy
@@ -121,7 +124,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Analysis.Frame.Groups.Group
 
                     // Frames are fixed in a second pass, after every copy has its new type
                     // committed.
-                    foreach (Group group in _groupState.SameGroupTypeGroups)
+                    foreach (Group group in retypedGroups)
                     {
                         ProgressUtilities.SetComment(string.Format(FramingLocalizationUtils.GetString("globalCaptionOneOfElements"), ++i, _groupState.SameGroupTypeGroups.Count), false);
 
@@ -141,8 +144,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Analysis.Frame.Groups.Group
 
         /// <summary>
         /// Does nothing when the removal set would cover every group member, because a group with
-        /// no members left cannot be rebuilt. Any exception is swallowed, so the caller gets no
-        /// sign of failure.
+        /// no members left cannot be rebuilt. Any exception is passed on to the caller.
         /// </summary>
         public void RemoveFromGroup(Group group, IEnumerable<WallAndFrames> selected)
         {
@@ -180,6 +182,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Analysis.Frame.Groups.Group
             }
             catch
             {
+                throw;
             }
         }
 

@@ -70,6 +70,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Analysis.Frame.Groups.Group
             }
             catch
             {
+                throw;
             }
         }
     }

@@ -117,9 +117,9 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Analysis.Frame.Groups.Group
                                         break;
                                     }
 
-                                    // A single host with no mirrored match makes the whole copy
-                                    // count as not mirrored.
-                                    if (!thisElementIsMirrored)
+                                    // Unless one host is enough, a single host with no mirrored
+                                    // match makes the whole copy count as not mirrored.
+                                    if (!thisElementIsMirrored && !checkOnlySingleHostEquality)
                                     {
                                         isMirrored = false;
                                         break;
@@ -146,9 +146,8 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Analysis.Frame.Groups.Group
         }
 
         /// <summary>
-        /// Returns true as soon as one copy has all its hosts mirrored against the original group.
-        /// It returns false right away when any host of any copy matches none of them, and also
-        /// false on any error.
+        /// Returns true when one copy has all its hosts mirrored against the original group. A copy
+        /// with a host that matches none of them does not count; false on any error.
         /// </summary>
         public static bool GetMirroredGroups(Group currentGroup, Group originalGroup)
         {
@@ -203,7 +202,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Classes.Analysis.Frame.Groups.Group
                                 if (!thisElementIsMirrored)
                                 {
                                     isMirrored = false;
-                                    return false;
+                                    break;
                                 }
 
                                 isMirrored = true;
