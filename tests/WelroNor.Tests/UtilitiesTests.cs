@@ -74,6 +74,12 @@ namespace WelroNor.Tests
             ApplicationData.SerializeXml(new List<string> { "a", "b" }, "list.xml");
             Assert.Equal(new[] { "a", "b" }, (List<string>)ApplicationData.DeserializeXml(typeof(List<string>), "list.xml"));
             Assert.Null(ApplicationData.DeserializeXml(typeof(List<string>), "missing.xml"));
+            RenameFile("missing.xml", "list.xml");
+            Assert.Equal(new[] { "a", "b" }, (List<string>)ApplicationData.DeserializeXml(typeof(List<string>), "list.xml"));
+            ApplicationData.SerializeXml(new List<string> { "c" }, "new.xml");
+            RenameFile("new.xml", "list.xml");
+            Assert.Equal(new[] { "c" }, (List<string>)ApplicationData.DeserializeXml(typeof(List<string>), "list.xml"));
+            Assert.False(File.Exists(GetFileName("new.xml", false)));
 
             var app = new UIControlledApplication();
             app.ControlledApplication.SetLibraryPaths(new Dictionary<string, string> { { "Other", "/o" }, { "T4R Wall Framing", "/old" } });

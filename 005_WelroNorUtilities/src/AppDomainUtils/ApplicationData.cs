@@ -751,8 +751,8 @@ namespace WelroNor.Utilities.AppDomainUtils
         {
             try
             {
-                // Any exception, whether from resolving the path or from deserializing, gives
-                // null, the same result as a missing file.
+                // With catchExceptions, any exception, whether from resolving the path or from
+                // deserializing, gives null, the same result as a missing file.
                 string sSerializationFileName = GetFileName(sFileName, false);
 
                 if (File.Exists(sSerializationFileName))
@@ -763,6 +763,7 @@ namespace WelroNor.Utilities.AppDomainUtils
             }
             catch (Exception ex)
             {
+                if (!catchExceptions) throw;
                 return null;
             }
         }
@@ -800,13 +801,12 @@ namespace WelroNor.Utilities.AppDomainUtils
         {
             try
             {
-                // The new name is resolved with delete set to true, so an existing target is
-                // removed and File.Copy does not fail on it.
+                // An existing target is kept until the copy overwrites it.
                 string oldName = GetFileName(pathOld, false);
-                string newName = GetFileName(pathNew, true);
-                // Copy first, then delete. If the copy fails, the old file stays. If the delete
-                // fails, both files remain. All errors are swallowed.
-                File.Copy(oldName, newName);
+                string newName = GetFileName(pathNew, false);
+                // Copy first, then delete. If the copy fails, the old file and the target stay. If
+                // the delete fails, both files remain. All errors are swallowed.
+                File.Copy(oldName, newName, true);
                 File.Delete(oldName);
             }
             catch(Exception ex)
