@@ -101,16 +101,16 @@ namespace WelroNor.CncWood.BuisnessLogic.CncDataFormat.Implementations.BvxCltPan
         /// indistinguishable from side 4. A round trip of -1 therefore does not return the original
         /// position.
         /// </summary>
-        public static CutPosition GetCutPosition(int frameId)
+        public static CutPosition GetCutPosition(int referenceSide)
         {
             // Must stay the exact inverse of the table in GetRederenceSide, e.g. 3 maps to Right
             // and Right maps back to 3.
-            return frameId == 2 ? CutPosition.Left
-                : frameId == 4 ? CutPosition.Underside
-                : frameId == 3 ? CutPosition.Right
-                : frameId == 1 ? CutPosition.Topside
-                : frameId == 5 ? CutPosition.Face
-                : frameId == 6 ? CutPosition.Back : CutPosition.Underside;
+            return referenceSide == 2 ? CutPosition.Left
+                : referenceSide == 4 ? CutPosition.Underside
+                : referenceSide == 3 ? CutPosition.Right
+                : referenceSide == 1 ? CutPosition.Topside
+                : referenceSide == 5 ? CutPosition.Face
+                : referenceSide == 6 ? CutPosition.Back : CutPosition.Underside;
         }
     }
 }
