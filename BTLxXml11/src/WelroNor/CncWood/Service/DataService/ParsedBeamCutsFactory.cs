@@ -22,12 +22,12 @@ namespace WelroNor.CncWood.Service.DataService
         /// No null or empty check happens here, so a null beam or cut list reaches the result
         /// unchanged.
         /// </summary>
-        public IParsedBeamWithCuts Create( IParsedBeam beamM, List<ICut> cuts )
+        public IParsedBeamWithCuts Create( IParsedBeam parsedBeam, List<ICut> cuts )
         {
 
             return new ParsedBeamWithCuts
             {
-                ParsedBeam = beamM,
+                ParsedBeam = parsedBeam,
 
                 Cuts = cuts,
 
