@@ -91,11 +91,11 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories
             Initialize();
         }
 
-        public SystemMeasurementInfo Create(IEnumerable<ElementOrLinkedElement> helper)
+        public SystemMeasurementInfo Create(IEnumerable<ElementOrLinkedElement> elements)
         {
             // A fresh cache is created per call and keyed by link instance and element id, so repeated
             // rules reuse one measure per element within this run only.
-            return CreateSystemMeasureInfosByConfig(_configuration, helper,
+            return CreateSystemMeasureInfosByConfig(_configuration, elements,
                 new CachedFactory<ElementWithFaceMeasure, ElementMeasureFactoryHelper>(
                     new ElementMeasureFactory(), h => (h.Element.LinkedInstance?.Id.IntegerValue, h.Instance.Id.IntegerValue)));
         }
