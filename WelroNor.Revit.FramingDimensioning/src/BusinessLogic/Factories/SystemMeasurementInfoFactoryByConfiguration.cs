@@ -205,9 +205,9 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories
             // Rebar settings run on the searcher's output, so only rebars passing the rule filters
             // survive; the system measure above was built before this and still covers every
             // measurable result.
-            if (rule is RebarMeasureRule rerule)
+            if (rule is RebarMeasureRule rebarRule)
             {
-                measurableResults = rerule?.ApplySettings(
+                measurableResults = rebarRule?.ApplySettings(
                     //start end closest should maintain after split - rebar -> diagonal rebar
                     searcher.Search(measurableResults),
                         _viewProvider.Provide());
