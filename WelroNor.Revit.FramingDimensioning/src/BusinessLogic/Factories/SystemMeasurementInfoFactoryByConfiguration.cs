@@ -133,11 +133,9 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories
                 || r.CommonDetails.IncludeIntoTotal
                 || r is RebarMeasureRule)) //Rebars can have no protection measure (but we still want them to pass, we can have diagonal rebar)
             {
-                var rule1 = rule;
-
                 // Only the first group matching either the rule category or the rule group id is
                 // used; elements in other matching groups are ignored by this rule.
-                var ruleMeasureElementsGroup = groupedElements.FirstOrDefault(g => rule1.Category == g.Key.GroupId || rule.GroupId == g.Key.GroupId);
+                var ruleMeasureElementsGroup = groupedElements.FirstOrDefault(g => rule.Category == g.Key.GroupId || rule.GroupId == g.Key.GroupId);
                 // Rules without a matching group are skipped before includeTotal is cleared, so
                 // the implicit total passes on to the next rule that does match.
                 if (ruleMeasureElementsGroup == null)//the category doesn't match therefore it doesn't match this rule
@@ -326,7 +324,6 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories
             Plane viewPlane)
         {
             var additionalElements = new List<ElementWithFaceMeasure>();
-            var doc = _docProvider.Provide();
             foreach (var element in elements)
             {
                 // Revolved faces are excluded before the element measure is built.
