@@ -205,7 +205,7 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories
             // measurable result.
             if (rule is RebarMeasureRule rebarRule)
             {
-                measurableResults = rebarRule?.ApplySettings(
+                measurableResults = rebarRule.ApplySettings(
                     //start end closest should maintain after split - rebar -> diagonal rebar
                     searcher.Search(measurableResults),
                         _viewProvider.Provide());
@@ -273,8 +273,8 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories
                         measureInfo.ElementEqualityComparer,
                         dimensionTypeProviderByDetails.Provide(measureInfo.MeasurementDetails),
                         rule.CommonDetails.SplitSettings,
-                        (_docProvider.Provide()?.GetElement(measureDetails.TagType?.Id)) as FamilySymbol,
-                        (measureInfo.MeasurementDetails).TextNoteText,
+                        _docProvider.Provide()?.GetElement(measureDetails.TagType?.Id) as FamilySymbol,
+                        measureInfo.MeasurementDetails.TextNoteText,
                         rule.GeneralTextNoteSettings,
                         measureInfo.MeasurementDetails.VerticalDimensionSide,
                         measureInfo.MeasurementDetails.HorizontalDimensionSide,
