@@ -192,7 +192,7 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories
             // For part opening rules only references of the opening loop faces are kept; the empty
             // check comes after this so a part with no openings produces nothing.
             if (rule.IsPartOpenings()) 
-                measurableResults = new PartOpeningHelper().LeaveOnlyOpeningLoopFaceReferences(measurableResults.ToList());
+                measurableResults = new PartOpeningHelper().LeaveOnlyOpeningLoopFaceReferences(measurableResults);
 
             // Nothing measurable means nothing is added to the total either.
             if (measurableResults.Count == 0)
