@@ -91,11 +91,11 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories
             Initialize();
         }
 
-        public SystemMeasurementInfo Create(IEnumerable<ElementOrLinkedElement> helper)
+        public SystemMeasurementInfo Create(IEnumerable<ElementOrLinkedElement> elements)
         {
             // A fresh cache is created per call and keyed by link instance and element id, so repeated
             // rules reuse one measure per element within this run only.
-            return CreateSystemMeasureInfosByConfig(_configuration, helper,
+            return CreateSystemMeasureInfosByConfig(_configuration, elements,
                 new CachedFactory<ElementWithFaceMeasure, ElementMeasureFactoryHelper>(
                     new ElementMeasureFactory(), h => (h.Element.LinkedInstance?.Id.IntegerValue, h.Instance.Id.IntegerValue)));
         }
@@ -133,11 +133,9 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories
                 || r.CommonDetails.IncludeIntoTotal
                 || r is RebarMeasureRule)) //Rebars can have no protection measure (but we still want them to pass, we can have diagonal rebar)
             {
-                var rule1 = rule;
-
                 // Only the first group matching either the rule category or the rule group id is
                 // used; elements in other matching groups are ignored by this rule.
-                var ruleMeasureElementsGroup = groupedElements.FirstOrDefault(g => rule1.Category == g.Key.GroupId || rule.GroupId == g.Key.GroupId);
+                var ruleMeasureElementsGroup = groupedElements.FirstOrDefault(g => rule.Category == g.Key.GroupId || rule.GroupId == g.Key.GroupId);
                 // Rules without a matching group are skipped before includeTotal is cleared, so
                 // the implicit total passes on to the next rule that does match.
                 if (ruleMeasureElementsGroup == null)//the category doesn't match therefore it doesn't match this rule
@@ -194,7 +192,7 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories
             // For part opening rules only references of the opening loop faces are kept; the empty
             // check comes after this so a part with no openings produces nothing.
             if (rule.IsPartOpenings()) 
-                measurableResults = new PartOpeningHelper().LeaveOnlyOpeningLoopFaceReferences(measurableResults.ToList());
+                measurableResults = new PartOpeningHelper().LeaveOnlyOpeningLoopFaceReferences(measurableResults);
 
             // Nothing measurable means nothing is added to the total either.
             if (measurableResults.Count == 0)
@@ -205,9 +203,9 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories
             // Rebar settings run on the searcher's output, so only rebars passing the rule filters
             // survive; the system measure above was built before this and still covers every
             // measurable result.
-            if (rule is RebarMeasureRule rerule)
+            if (rule is RebarMeasureRule rebarRule)
             {
-                measurableResults = rerule?.ApplySettings(
+                measurableResults = rebarRule.ApplySettings(
                     //start end closest should maintain after split - rebar -> diagonal rebar
                     searcher.Search(measurableResults),
                         _viewProvider.Provide());
@@ -275,8 +273,8 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories
                         measureInfo.ElementEqualityComparer,
                         dimensionTypeProviderByDetails.Provide(measureInfo.MeasurementDetails),
                         rule.CommonDetails.SplitSettings,
-                        (_docProvider.Provide()?.GetElement(measureDetails.TagType?.Id)) as FamilySymbol,
-                        (measureInfo.MeasurementDetails).TextNoteText,
+                        _docProvider.Provide()?.GetElement(measureDetails.TagType?.Id) as FamilySymbol,
+                        measureInfo.MeasurementDetails.TextNoteText,
                         rule.GeneralTextNoteSettings,
                         measureInfo.MeasurementDetails.VerticalDimensionSide,
                         measureInfo.MeasurementDetails.HorizontalDimensionSide,
@@ -326,7 +324,6 @@ namespace WelroNor.Revit.FramingDimensioning.BusinessLogic.Factories
             Plane viewPlane)
         {
             var additionalElements = new List<ElementWithFaceMeasure>();
-            var doc = _docProvider.Provide();
             foreach (var element in elements)
             {
                 // Revolved faces are excluded before the element measure is built.
