@@ -62,8 +62,7 @@ namespace WelroNor.Utilities.AppDomainUtils
             
             // If a configured name is a rooted path, Path.Combine drops everything before it.
             string toolWithVersion = System.IO.Path.Combine(productFolder, subProductFolder);
-            string result = System.IO.Path.Combine(folder, toolWithVersion);
-            return result;
+            return System.IO.Path.Combine(folder, toolWithVersion);
         }
 
         /// <summary>
@@ -90,8 +89,7 @@ namespace WelroNor.Utilities.AppDomainUtils
             string folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string productFolderStd = Resources.ApplicationData_ProductD6;
             string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductD6", productFolderStd);
-            string tn = toolName;
-            string pn = System.IO.Path.Combine(productFolder, tn);
+            string pn = System.IO.Path.Combine(productFolder, toolName);
             string result = System.IO.Path.Combine(folder, pn);
 
             if (createIfNotExist && !InputOutputUtilities.DirectoryExists(result))
@@ -341,9 +339,7 @@ namespace WelroNor.Utilities.AppDomainUtils
         {
             string productFolderStd = Resources.ApplicationData_ProductD6;
 
-            string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductD6", productFolderStd);
-
-            return productFolder;
+            return ConfigAppDomain.GetValue("ApplicationData_ProductD6", productFolderStd);
         }
 
         /// <summary>
@@ -524,13 +520,9 @@ namespace WelroNor.Utilities.AppDomainUtils
             // lookup. A missing file returns null instead of throwing.
             string sSerializationFileName = GetFileName(sFileName, false);
 
-            object _oDataObject;
-
             if (File.Exists(sSerializationFileName))
             {
-                _oDataObject = WelroNor.Utilities.SerializationUtils.Serializer.DeserializeXml(oSerializationClass, sSerializationFileName, false, false);
-
-                return _oDataObject;
+                return WelroNor.Utilities.SerializationUtils.Serializer.DeserializeXml(oSerializationClass, sSerializationFileName, false, false);
             }
             else return null;
         }
@@ -547,13 +539,9 @@ namespace WelroNor.Utilities.AppDomainUtils
             // None keeps an existing file. Unlike GetFileName, this path never creates folders.
             string sSerializationFileName = GetFullPath(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), fld), sFileName, FileExistsAction.None);
 
-            object _oDataObject;
-
             if (File.Exists(sSerializationFileName))
             {
-                _oDataObject = WelroNor.Utilities.SerializationUtils.Serializer.DeserializeXml(oSerializationClass, sSerializationFileName, false, false);
-
-                return _oDataObject;
+                return WelroNor.Utilities.SerializationUtils.Serializer.DeserializeXml(oSerializationClass, sSerializationFileName, false, false);
             }
             else return null;
         }
