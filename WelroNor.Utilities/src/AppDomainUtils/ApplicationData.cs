@@ -89,8 +89,8 @@ namespace WelroNor.Utilities.AppDomainUtils
             string folder = Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData);
             string productFolderStd = Resources.ApplicationData_ProductD6;
             string productFolder = ConfigAppDomain.GetValue("ApplicationData_ProductD6", productFolderStd);
-            string pn = System.IO.Path.Combine(productFolder, toolName);
-            string result = System.IO.Path.Combine(folder, pn);
+            string productAndToolFolder = System.IO.Path.Combine(productFolder, toolName);
+            string result = System.IO.Path.Combine(folder, productAndToolFolder);
 
             if (createIfNotExist && !InputOutputUtilities.DirectoryExists(result))
             {

@@ -5,9 +5,9 @@ namespace WelroNor.Utilities.GenericUtils
         public static void Swap<T>(ref T left, ref T right)
         {
             // Save left first, since the next line overwrites it.
-            T off = left;
+            T temp = left;
             left = right;
-            right = off;
+            right = temp;
         }
     }
 }
