@@ -14,7 +14,7 @@ namespace WelroNor.Utilities.AppDomainUtils
         {
             // Reads the "LibraryPathFull" key, which is a different slot from the "LibraryPath"
             // key that SetComponentLibaryPath writes.
-            return GetValue("PelreLiaRevitBidExtentionsD6.LibraryPathFull", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD6.LibraryPathFull", "");
         }
 
         public static void SetComponentLibaryPath(string path)
@@ -30,7 +30,7 @@ namespace WelroNor.Utilities.AppDomainUtils
 
         public static string GetComponentLibaryPath()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD6.LibraryPath", "").ToString();            
+            return GetValue("PelreLiaRevitBidExtentionsD6.LibraryPath", "");            
         }
 
         public static  void SetComponentLibaryPathDomain(string path)
@@ -48,7 +48,7 @@ namespace WelroNor.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("WelroNor.Domain.LibraryPath", "").ToString();
+                return GetValue("WelroNor.Domain.LibraryPath", "");
             }
             catch
             {
@@ -60,7 +60,7 @@ namespace WelroNor.Utilities.AppDomainUtils
         {
             try
             {
-                return GetValue("Ac.Domain.DataFolderPath", "").ToString();
+                return GetValue("Ac.Domain.DataFolderPath", "");
             }
             catch
             {
@@ -173,7 +173,7 @@ namespace WelroNor.Utilities.AppDomainUtils
 
         public static string GetComponentDisplayName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD6.ComponentDisplayName", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD6.ComponentDisplayName", "");
         }
 
         public static void SetActiveFunction(string value)
@@ -183,13 +183,13 @@ namespace WelroNor.Utilities.AppDomainUtils
 
         public static string GetActiveFunction()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD6.ActiveFunction", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD6.ActiveFunction", "");
         }
         
 
         public static string GetComponentName()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD6.ComponentName", "tools4revit").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD6.ComponentName", "tools4revit");
         }
 
         public static void SetDisplayVersion(string displayVersion)
@@ -199,7 +199,7 @@ namespace WelroNor.Utilities.AppDomainUtils
 
         public static string GetDisplayVersion()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD6.DisplayVersion", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD6.DisplayVersion", "");
         }
 
         public static void SetComponentProgramDataForlder(string programDataForlder)
@@ -209,7 +209,7 @@ namespace WelroNor.Utilities.AppDomainUtils
 
         public static string GetComponentProgramDataForlder()
         {
-            return GetValue("PelreLiaRevitBidExtentionsD6.ProgramDataForlder", "").ToString();
+            return GetValue("PelreLiaRevitBidExtentionsD6.ProgramDataForlder", "");
         }
 
         public static void ShowHelp()
@@ -266,7 +266,7 @@ namespace WelroNor.Utilities.AppDomainUtils
                 Parameter parAppGuid = component.Parameters.Find(x => x.Key == "AppGuid");
                 if (parAppGuid != null && !string.IsNullOrWhiteSpace(parAppGuid.Value))
                 {
-                    string result = GetValue("" + parAppGuid.Value + "HelpUrl", "");
+                    string result = GetValue(parAppGuid.Value + "HelpUrl", "");
                     if (!string.IsNullOrWhiteSpace(result))
                     {
                         return result;
