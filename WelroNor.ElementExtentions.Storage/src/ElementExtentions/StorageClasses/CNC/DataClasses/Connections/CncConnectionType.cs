@@ -1,6 +1,6 @@
 namespace WelroNor.ElementExtentions.StorageClasses.CNC.DataClasses.Connections
 {
-    /// <summary>The CNC connection kinds the xxAAZZ predicates name.</summary>
+    /// <summary>The CNC connection kinds the CncConnectionTypeExtensions predicates name.</summary>
     public enum CncConnectionType
     {
         SBE_PEL,

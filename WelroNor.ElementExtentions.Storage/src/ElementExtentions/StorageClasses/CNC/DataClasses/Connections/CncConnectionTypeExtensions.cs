@@ -4,7 +4,7 @@ namespace WelroNor.ElementExtentions.StorageClasses.CNC.DataClasses.Connections
     /// Extension predicates over CncConnectionType; each is a plain equality test against a fixed
     /// set of members, so any value outside a set, including new enum members, returns false.
     /// </summary>
-    public static class xxAAZZ
+    public static class CncConnectionTypeExtensions
     {
         public static bool IsStudStartPoint(this CncConnectionType cncConType)
             => cncConType == CncConnectionType.SBE_PEL || cncConType == CncConnectionType.SBE_PEN || cncConType == CncConnectionType.SBE_PML || cncConType == CncConnectionType.SBE_PMN;
