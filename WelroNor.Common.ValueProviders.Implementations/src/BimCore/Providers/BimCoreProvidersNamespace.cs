@@ -1,7 +1,7 @@
 namespace WelroNor.BimCore.Providers
 {
     /// <summary>
-    /// Placeholder: a using names this namespace (001 FileNameProviderBtl) while nothing in it is used.
+    /// Placeholder: a using in FileNameProviderBtl names this namespace while nothing in it is used.
     /// </summary>
     public static class BimCoreProvidersNamespace
     {
