@@ -1,6 +1,6 @@
 namespace WelroNor.CommonControls.Controls
 {
-    /// <summary>Home of the common controls; a given file imports this namespace and uses nothing from it yet.</summary>
+    /// <summary>Home of the common controls; the files that import this namespace use no type from it.</summary>
     internal static class CommonControlsNamespace
     {
     }
