@@ -60,7 +60,7 @@ namespace WelroNor.Tests
             var id = failure == "cannotMakeType" ? BuiltInFailures.FamilyFailures.CannotMakeTypeCB : new FailureDefinitionId(Guid.NewGuid());
             var message = new FailureMessageAccessor(id, FailureSeverity.Warning, "", Enumerable.Repeat(FailureResolutionType.Default, attempts).ToArray());
             TaskDialog.Shown.Clear();
-            var result = new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor("t", new[] { message }));
+            var result = new CantReplaceWarningSwallower().PreprocessFailures(new FailuresAccessor(new[] { message }));
             Assert.Equal(expected, result.ToString());
             Assert.Equal(dialog, TaskDialog.Shown.Contains(("Error", "Cannot resolve failures - transaction will be rolled back.")));
         }

@@ -9,11 +9,7 @@ namespace WelroNor.Revit.Extentions.Forms {
     public class CantReplaceWarningSwallower : IFailuresPreprocessor {
 
         public FailureProcessingResult PreprocessFailures(FailuresAccessor failuresAccessor) {
-            List<FailureResolutionType> successMessages = new List<FailureResolutionType>();
-            List<FailureMessageAccessor> failureMessages = new List<FailureMessageAccessor>();
-
             IList<FailureMessageAccessor> messages = failuresAccessor.GetFailureMessages();
-            string n = failuresAccessor.GetTransactionName();
 
             foreach (FailureMessageAccessor message in messages) {
                 // A message whose attempted resolution types number three or more ends processing

@@ -38,7 +38,7 @@ namespace Autodesk.Revit.DB
             var preprocessor = _options.GetFailuresPreprocessor();
             if (preprocessor != null && Document.PendingFailures.Count > 0)
             {
-                var accessor = new FailuresAccessor(Name, Document.PendingFailures);
+                var accessor = new FailuresAccessor(Document.PendingFailures);
                 var result = preprocessor.PreprocessFailures(accessor);
                 Document.PendingFailures.Clear();
                 Document.PendingFailures.AddRange(accessor.GetFailureMessages());
@@ -123,16 +123,13 @@ namespace Autodesk.Revit.DB
     public partial class FailuresAccessor
     {
         readonly List<FailureMessageAccessor> _messages;
-        readonly string _transactionName;
 
-        public FailuresAccessor(string transactionName, IEnumerable<FailureMessageAccessor> messages)
+        public FailuresAccessor(IEnumerable<FailureMessageAccessor> messages)
         {
-            _transactionName = transactionName;
             _messages = messages.ToList();
         }
 
         public IList<FailureMessageAccessor> GetFailureMessages() => _messages.ToList();
-        public string GetTransactionName() => _transactionName;
         public IList<FailureResolutionType> GetAttemptedResolutionTypes(FailureMessageAccessor message) => message.AttemptedResolutions.ToList();
         public void DeleteWarning(FailureMessageAccessor message) { _messages.Remove(message); }
     }
