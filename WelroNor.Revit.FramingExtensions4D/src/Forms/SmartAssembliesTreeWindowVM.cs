@@ -128,8 +128,8 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms
                 new OpeningsTabProvider(),
                 new MeSlitOnEqualityTabProvider()
             };
-            var metalElementTabs = new TreeViewNodeProvider("Main Element Geometry", mainElementTabs, "MainElementGeometry");
-            metalElementTabs.ImageResourceName =
+            var mainElementNode = new TreeViewNodeProvider("Main Element Geometry", mainElementTabs, "MainElementGeometry");
+            mainElementNode.ImageResourceName =
                 "pack://application:,,,/WelroNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\MainGeometry.png";
 
             //Metal Details
@@ -165,7 +165,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms
                 "pack://application:,,,/WelroNor.Revit.FramingExtensions4D;component\\Forms\\Resources\\Images\\SM\\Tree\\SmartDimensions.png";
 
 
-            this.TreeNodes.Add(metalElementTabs);
+            this.TreeNodes.Add(mainElementNode);
             this.TreeNodes.Add(hostedMetalDetails);
             this.TreeNodes.Add(concreteDetails);
             this.TreeNodes.Add(smartDimensions);
