@@ -50,14 +50,14 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.SmartAssemblies
             TagSettingsPair settingsPair2 = new TagSettingsPair();
 
             settingsPair1.Cat = new CategoryConfigItem();
-            settingsPair1.Cat.SetAllTemplates(GetAllTagtemplatesInDocument(doc), doc);
+            settingsPair1.Cat.SetAllTemplates(GetAllTagCategoriesInDocument(doc), doc);
 
             settingsPair1.ConfigItem = new TagTemplateConfigItem();
             settingsPair1.ConfigItem.SetAllTemplates(TagTemplateConfigItem.GetAllTagTemplatesInDocument(doc), doc);
 
 
             settingsPair2.Cat = new CategoryConfigItem();
-            settingsPair2.Cat.SetAllTemplates(GetAllTagtemplatesInDocument(doc), doc);
+            settingsPair2.Cat.SetAllTemplates(GetAllTagCategoriesInDocument(doc), doc);
 
             settingsPair2.ConfigItem = new TagTemplateConfigItem();
             settingsPair2.ConfigItem.SetAllTemplates(TagTemplateConfigItem.GetAllTagTemplatesInDocument(doc), doc);
@@ -71,7 +71,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.SmartAssemblies
         /// structural framing categories. If a category lookup fails, the entries added so far are
         /// returned unsorted.
         /// </summary>
-        public static List<ElementIdAndName> GetAllTagtemplatesInDocument(Document doc)
+        public static List<ElementIdAndName> GetAllTagCategoriesInDocument(Document doc)
         {
             List<BuiltInCategory> categories = new List<BuiltInCategory>();
 
