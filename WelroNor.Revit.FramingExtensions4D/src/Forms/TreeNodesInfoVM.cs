@@ -238,14 +238,14 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms
             tree.VertHolesElements.IsVisible = false;
             tree.DetailsOnHorElements.IsVisible = false;
 
-            // This runs after line 183 and replaces the door preview set there. The door node ends
+            // This replaces the door preview set above. The door node ends
             // with the bottom-plate-cut picture.
             tree.DoorFraming.PreviewResourceImage = "LogWallFraming_Bottom_Plate_Cut";
             tree.LConnection.PreviewResourceImage = "LogOpeningFrame";
             tree.TConnection.PreviewResourceImage = "LogOpeningFrame";
             tree.FConnection.PreviewResourceImage = "LogOpeningFrame";
             tree.VConnection.PreviewResourceImage = "LogOpeningFrame";
-            // This replaces the Log-folder icon set at line 194 with the generic one.
+            // This replaces the Log-folder icon set above with the generic one.
             tree.Nogging2.ResourceImage = @"pack://application:,,,/WelroNor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\Noging.png";
             return tree;
 
@@ -375,7 +375,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms
                 tree.Brace.IsVisible = false;
                 tree.VerticalNogging.IsVisible = true;
                 tree.Nogging.IsVisible = IsHorizontalNoggingVisible(tree.Ct);
-                // This replaces the vertical-siding caption set at line 285 for non-wall hosts.
+                // This replaces the vertical-siding caption set above for non-wall hosts.
                 tree.VerticalNogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionLongitudinalFlooring", "");
                 tree.Nogging.DisplayName = FramingLocalizationUtils.GetString("glocalCaptionTransverseFlooring", "");
                 tree.VerAdditionalElements.ResourceImage = @"pack://application:,,,/WelroNor.Revit.FramingExtensions4D;component\Forms\Resources\Images\Tree\FloorFrame\AddVer.png";
