@@ -61,7 +61,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.SmartAssemblies
             {
                 // A null result means the dialog was cancelled, so the current path stays as it
                 // is.
-                string result = xxUtils.BrowseForFile(FullPath);
+                string result = FileDialogUtils.BrowseForFile(FullPath);
                 if (result != null)
                 {
                     // A rejected path is dropped without notice; with no validator set, any chosen

@@ -3,7 +3,7 @@ using System.IO;
 
 namespace WelroNor.Revit.FramingExtensions4D.Properties
 {
-    public static class xxUtils
+    public static class FileDialogUtils
     {
         /// <summary>Shows a file-open dialog starting at the current path; null when cancelled.</summary>
         public static string BrowseForFile(string currentPath)
