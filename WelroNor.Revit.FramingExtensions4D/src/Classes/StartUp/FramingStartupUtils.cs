@@ -75,7 +75,7 @@ namespace  WelroNor.Revit.FramingExtensions4D.Classes.StartUp
             // name> 2024 User Settings".
             InitUserSpecificFolders(("20"+versionMajor.ToString()));
             InitUserSpecificFoldersMainTool(("20"+versionMajor.ToString()), mainToolDisplayName);
-            var bInst = new BoolToVisibleOrHidden();
+            new BoolToVisibleOrHidden();
             return installedLibrary;
         }
 
