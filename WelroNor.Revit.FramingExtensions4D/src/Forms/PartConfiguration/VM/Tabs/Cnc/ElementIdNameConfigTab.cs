@@ -4,8 +4,7 @@ using WelroNor.Revit.FramingExtensions4D.Classes.CNC.ExportConfig;
 namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM.Tabs.Cnc
 {
     /// <summary>
-    /// This class sits in a file whose name differs from the class; it and ElementNamingConfigTab
-    /// share one tag, caption and image set.
+    /// This tab and ElementNamingConfigTab share one tag, caption and image set.
     /// </summary>
     public class ElementIdNameConfigTab : MouseMoveChangeImageTabBase
     {
