@@ -211,7 +211,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             TreeNodes.Add(sheatingLayoutTreeViewNodeProvider);
 
 
-            var DivisionProfileTabProvider1 =
+            var divisionProfileTabProvider =
                 new GenericMouseMoveChangeImageTabProviderBase(
                     "DivisionProfileSingleLayerTab",
                     FramingLocalizationUtils.GetString("globalCaptionPartLayout"),
@@ -223,7 +223,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             var treeTabDivisionProfile = Localization.GetString("globalCaptionDivisionProfile");
             var divisionProfileTabs = new ObservableCollectionEx<ITreeViewTabProvider>
             {
-                DivisionProfileTabProvider1,
+                divisionProfileTabProvider,
             };
             
             var divisionProfileTreeViewNodeProvider = new TreeViewNodeProvider(treeTabDivisionProfile,
@@ -756,7 +756,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                 foreach (var item in TreeNodes)
                 {
                     //раз нельзя накинуть интерфейс на каждый таб - то накинем на каждый тип подключаемых VM
-                    foreach (var itemmm in item.TabsProvider)
+                    foreach (var tabProvider in item.TabsProvider)
                     {
                         // A failure in one tab's refresh is swallowed here so the remaining tabs
                         // and nodes still get refreshed.
@@ -767,7 +767,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                             // or changing it to take anything other than one settings argument,
                             // silently stops that tab's images from updating, because the lookup
                             // returns null or the invoke throws into the empty catch.
-                            MethodInfo mi = itemmm.GetType().GetMethod("RefreshTabImages");
+                            MethodInfo mi = tabProvider.GetType().GetMethod("RefreshTabImages");
                             if (mi != null)
                             {
                                 // Refresh only runs for the two settings view models this window
@@ -780,7 +780,7 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                                     // each provider picks out the part it needs. With two nodes of
                                     // three tabs each, one settings change makes up to six
                                     // reflective calls.
-                                    mi.Invoke(itemmm, new object[] { SAS });
+                                    mi.Invoke(tabProvider, new object[] { SAS });
                                 }
                             }
                         }
