@@ -303,20 +303,20 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             var treeTabLConnection = Localization.GetString("globalCaptionLConnection");
             // Inner corner is listed before outer corner, so it becomes the first tab of this
             // node.
-            var lOuterCornerInnerTabs = new ObservableCollectionEx<ITreeViewTabProvider>
+            var lConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider>
             {
                 lInnerCornerTabProvider,
                 lOuterCornerTabProvider
             };
-            var lOuterCornerInnerTreeViewNodeProvider = new TreeViewNodeProvider(treeTabLConnection,
-                lOuterCornerInnerTabs,
+            var lConnectionTreeViewNodeProvider = new TreeViewNodeProvider(treeTabLConnection,
+                lConnectionTabs,
                 "LOutterCornerInner")
             {
                 ImageResourceName = TreeImagesBasePathPartConf + "LConnectionTree.png",
                 Data = sas.LConnectionSettings,
                 IsVisible = isVisibleTreeOrTab
             };
-            TreeNodes.Add(lOuterCornerInnerTreeViewNodeProvider);
+            TreeNodes.Add(lConnectionTreeViewNodeProvider);
 
             #endregion L-Соединение
 
@@ -337,20 +337,20 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                     "LConnectionTree_Tab2") { Data = sas.VConnectionSettings.InnerCorner };
 
             var treeTabVConnection = Localization.GetString("globalCaptionVConnectionTree");
-            var vOuterCornerInnerTabs = new ObservableCollectionEx<ITreeViewTabProvider>
+            var vConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider>
             {
                 vInnerCornerTabProvider,
                 vOuterCornerTabProvider
             };
-            var vOuterCornerInnerTreeViewNodeProvider = new TreeViewNodeProvider(treeTabVConnection,
-                vOuterCornerInnerTabs,
+            var vConnectionTreeViewNodeProvider = new TreeViewNodeProvider(treeTabVConnection,
+                vConnectionTabs,
                 "LOutterCornerInner")
             {
                 ImageResourceName = TreeImagesBasePathPartConf + "VConnectionTree.png",
                 Data = sas.VConnectionSettings,
                 IsVisible = isVisibleTreeOrTab
             };
-            TreeNodes.Add(vOuterCornerInnerTreeViewNodeProvider);
+            TreeNodes.Add(vConnectionTreeViewNodeProvider);
 
             #endregion V-Соединение
 
@@ -370,41 +370,41 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                 };
 
 
-            var freeEndInnerTabProvider =
+            var freeEndStartTabProvider =
                 new GenericMouseMoveChangeImageTabProviderBase(
                     "PartConnectionSingleSettingsTabSingleLayer",
                     FramingLocalizationUtils.GetString("globalCaptionFreeEndStart"),
                     "pack://application:,,,/WelroNor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\EndConnection\\Free-End-Outer-Inner\\",
                     "EndConnectionTree_Tab3") { Data = sas.FreeEndConnectionSettings.FreeEndConnectionSheatingSettings };
 
-            var freeEndOuterTabProvider =
+            var freeEndEndTabProvider =
                 new GenericMouseMoveChangeImageTabProviderBase(
                     "PartConnectionSingleSettingsTabSingleLayer",
                     Localization.GetString("globalCaptionFreeEndEnd"),
                     "pack://application:,,,/WelroNor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\EndConnection\\Free-End-End-Outer-Inner\\",
                     "EndConnectionTree_Tab4") { Data = sas.FreeEndConnectionSettings.FreeEndEndConnectionSheatingSettings };
 
-            var treeTabFreeEndInner = Localization.GetString("globalCaptionFreeEndConnection");
-            var freeEndInnerTabs = new ObservableCollectionEx<ITreeViewTabProvider>
+            var treeTabFreeEndConnection = Localization.GetString("globalCaptionFreeEndConnection");
+            var freeEndConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider>
             {
                 startEndTabProvider,
-                freeEndInnerTabProvider,
-                freeEndOuterTabProvider
+                freeEndStartTabProvider,
+                freeEndEndTabProvider
             };
-            var freeEndInnerTreeViewNodeProvider = new TreeViewNodeProvider(treeTabFreeEndInner,
-                freeEndInnerTabs,
+            var freeEndConnectionTreeViewNodeProvider = new TreeViewNodeProvider(treeTabFreeEndConnection,
+                freeEndConnectionTabs,
                 "FConnection")
             {
                 ImageResourceName = TreeImagesBasePathPartConf + "EndConnectionTree.png",
                 Data = sas.FreeEndConnectionSettings
             };
-            TreeNodes.Add(freeEndInnerTreeViewNodeProvider);
+            TreeNodes.Add(freeEndConnectionTreeViewNodeProvider);
 
             #endregion free end connection
 
             #region T-Соединение
 
-            var tOuterCornerTabProvider =
+            var tConnectionTabProvider =
                 new GenericMouseMoveChangeImageTabProviderBase(
                     "PartConnectionSettingsTabSingleLayer",
                     Localization.GetString("globalCaptionTConnection"),
@@ -412,19 +412,19 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                     "TConnectionTree_Tab1") { Data = sas.TConnectionSettings };
 
             var treeTabTConnection = Localization.GetString("globalCaptionTConnection");
-            var tOuterCornerInnerTabs = new ObservableCollectionEx<ITreeViewTabProvider>
+            var tConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider>
             {
-                tOuterCornerTabProvider
+                tConnectionTabProvider
             };
-            var tOuterCornerInnerTreeViewNodeProvider = new TreeViewNodeProvider(treeTabTConnection,
-                tOuterCornerInnerTabs,
+            var tConnectionTreeViewNodeProvider = new TreeViewNodeProvider(treeTabTConnection,
+                tConnectionTabs,
                 "TConnection")
             {
                 ImageResourceName = TreeImagesBasePathPartConf + "TConnectionTree.png",
                 Data = sas.TConnectionSettings,
                 IsVisible = isVisibleTreeOrTab
             };
-            TreeNodes.Add(tOuterCornerInnerTreeViewNodeProvider);
+            TreeNodes.Add(tConnectionTreeViewNodeProvider);
 
             #endregion T-Соединение
 
@@ -589,22 +589,22 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
             var treeTabLConnection = Localization.GetString("globalCaptionLConnection");
             // Both inner-layer tabs come first, then both outer-layer ones, which is not the order
             // the providers are declared in.
-            var lOuterCornerInnerTabs = new ObservableCollectionEx<ITreeViewTabProvider>
+            var lConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider>
             {
                 lOuterCornerInnerProvider,
                 lInnerCornerInnerProvider,
                 lOuterCornerOuterProvider,
                 lInnerCornerOuterProvider
             };
-            var lOuterCornerInnerTreeViewNodeProvider = new TreeViewNodeProvider(treeTabLConnection,
-                lOuterCornerInnerTabs,
+            var lConnectionTreeViewNodeProvider = new TreeViewNodeProvider(treeTabLConnection,
+                lConnectionTabs,
                 "LOutterCornerInner")
             {
                 ImageResourceName = TreeImagesBasePathSheathingConf + "LConnectionTree.png",
                 Data = sas.LConnectionSettings,
                 IsVisible = isVisibleTreeOrTab
             };
-            TreeNodes.Add(lOuterCornerInnerTreeViewNodeProvider);
+            TreeNodes.Add(lConnectionTreeViewNodeProvider);
 
             #endregion L-Соединение
 
@@ -636,22 +636,22 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                     "LConnectionTree_Tab2") { Data = sas.VConnectionSettings.InnerCornerInnerSheatingSettings };
 
             var treeTabVConnection = Localization.GetString("globalCaptionVConnectionTree");
-            var vOuterCornerInnerTabs = new ObservableCollectionEx<ITreeViewTabProvider>
+            var vConnectionTabs = new ObservableCollectionEx<ITreeViewTabProvider>
             {
                 vOuterCornerInnerProvider,
                 vInnerCornerInnerProvider,
                 vOuterCornerOuterProvider,
                 vInnerCornerOuterProvider
             };
-            var vOuterCornerInnerTreeViewNodeProvider = new TreeViewNodeProvider(treeTabVConnection,
-                vOuterCornerInnerTabs,
+            var vConnectionTreeViewNodeProvider = new TreeViewNodeProvider(treeTabVConnection,
+                vConnectionTabs,
                 "LOutterCornerInner")
             {
                 ImageResourceName = TreeImagesBasePathSheathingConf + "VConnectionTree.png",
                 Data = sas.VConnectionSettings,
                 IsVisible = isVisibleTreeOrTab
             };
-            TreeNodes.Add(vOuterCornerInnerTreeViewNodeProvider);
+            TreeNodes.Add(vConnectionTreeViewNodeProvider);
 
             #endregion V-Соединение
 
