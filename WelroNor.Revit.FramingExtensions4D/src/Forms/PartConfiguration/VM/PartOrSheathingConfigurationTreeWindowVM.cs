@@ -246,12 +246,12 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                     "Sheathing_MarkTree_Tab1") { Data = sas.SheatingMarkSettings };
 
 
-            var sheathingMarkTreeViewNodeTabs = Localization.GetString("globalCaptionSheathingMark");
+            var treeTabSheathingMark = Localization.GetString("globalCaptionSheathingMark");
             var sheathingMarkTabs = new ObservableCollectionEx<ITreeViewTabProvider>
         {
         sheatingMarkTabProvider
         };
-            var sheathingMarkTreeViewNodeProvider = new TreeViewNodeProvider(sheathingMarkTreeViewNodeTabs,
+            var sheathingMarkTreeViewNodeProvider = new TreeViewNodeProvider(treeTabSheathingMark,
                 sheathingMarkTabs,
                 "SheathingMark")
             {
@@ -268,12 +268,12 @@ namespace WelroNor.Revit.FramingExtensions4D.Forms.PartConfiguration.VM
                     "pack://application:,,,/WelroNor.Revit.FramingExtensions4D;component\\Forms\\PartConfiguration\\Resources\\NonSheathingParts\\Images\\Tabs\\Opening\\",
                     "Sheathing_OpeningTree_Tab1") { Data = sas.AdditionalOpeningOffsets };
 
-            var additionalOpeningOffsetTreeViewNodeTabs = Localization.GetString("globalCaptionOpening");
+            var treeTabAdditionalOpeningOffset = Localization.GetString("globalCaptionOpening");
             var additionalOpeningOffsetTabs = new ObservableCollectionEx<ITreeViewTabProvider>
             {
                 additionalOpeningOffsetTabProvider
             };
-            var additionalOffsetTreeViewNodeProvider = new TreeViewNodeProvider(additionalOpeningOffsetTreeViewNodeTabs,
+            var additionalOffsetTreeViewNodeProvider = new TreeViewNodeProvider(treeTabAdditionalOpeningOffset,
                 additionalOpeningOffsetTabs,
                 "Opening")
             {
