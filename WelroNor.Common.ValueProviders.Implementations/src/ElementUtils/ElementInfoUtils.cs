@@ -6,7 +6,11 @@ namespace WelroNor.ElementUtils
     {
         public static void ChangeTypeId<T>(ref T element, ElementId typeId) where T : Element
         {
-            element = (T)element.Document.GetElement(element.ChangeTypeId(typeId));
+            ElementId newId = element.ChangeTypeId(typeId);
+            if (newId != ElementId.InvalidElementId)
+            {
+                element = (T)element.Document.GetElement(newId);
+            }
         }
     }
 }

@@ -19,8 +19,8 @@ namespace Autodesk.Revit.DB
 
         public ElementId GetTypeId() => TypeId;
 
-        /// <summary>The id of the element that now has the type: its own, unless a new one took its place.</summary>
-        public virtual ElementId ChangeTypeId(ElementId typeId) { TypeId = typeId; return Id; }
+        /// <summary>Sets the type; no new element is made, so the answer is InvalidElementId.</summary>
+        public ElementId ChangeTypeId(ElementId typeId) { TypeId = typeId; return ElementId.InvalidElementId; }
 
         public Parameter LookupParameter(string name) => Parameters.FirstOrDefault(p => p.Definition.Name == name);
 

@@ -1,6 +1,6 @@
 // Stand-in for the host's API (Autodesk.Revit.DB): groups of elements and their group types, and
 // Autodesk.Revit.Creation.Document.NewGroup. A group's origin is the centre of its members' extents.
-// Changing a group's type puts a new instance in the old one's place; the members stay as they are.
+// Changing a group's type sets the type only: the instance keeps its id, members and location.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -27,16 +27,6 @@ namespace Autodesk.Revit.DB
             MemberIds.Clear();
             Document.Delete(Id);
             return ids;
-        }
-
-        /// <summary>A new instance of the given type, with these members and this location, replaces this one.</summary>
-        public override ElementId ChangeTypeId(ElementId typeId)
-        {
-            var replacement = Document.Add(new Group { TypeId = typeId, Location = new LocationPoint(((LocationPoint)Location).Point) });
-            foreach (var id in MemberIds) Document.GetElement(id).GroupId = replacement.Id;
-            replacement.MemberIds.AddRange(MemberIds);
-            Document.Delete(Id);
-            return replacement.Id;
         }
     }
 
